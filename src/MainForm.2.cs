@@ -1,13 +1,8 @@
 namespace TelnoNo.UI
 {
 	using System;
-	using NextStep.GLExtras;
 	using System.Windows.Forms;
-	using NextStep.NSObjectsPlugIn;
 	using NextStep.Definitions;
-	using GLScripts;
-	using NextStepLibrary;
-	using NextStepLibrary.Win32Extras;
 
 	/// <summary>
 	/// Summary description for MainForm.

@@ -4,15 +4,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Configuration;
-using TelnoNo.DesIntControlLibrary;
-using TelnoNo.DesIntControlLibrary.App;
-using TelnoNo.DesIntControlLibrary.Attributes;
-using TelnoNo.DesIntControlLibrary.PrintAndSave;
-using TelnoNo.DesIntControlLibrary.Widgets;
-using TelnoNo.DesIntObjModel.Attributes;
-using TelnoNo.DesIntObjModel.Build;
-using TelnoNo.DesIntObjModel.Geometry;
 using TelnoNo.DesIntObjModel.ObjectModel;
 using NextStep.Definitions;
 

@@ -9,13 +9,8 @@ namespace TelnoNo.UI
 
 	using NextStep;
 	using NextStep.Definitions;
-	using NextStep.NeXTAssist;
-	using NextStep.OpenGL;
 
-	using TelnoNo.Model;
 
-	using TreeViewExplorer;
-	using OCC.TopoDS;
 
 	/// <summary>
 	/// Summary description for MainForm.

@@ -5,8 +5,6 @@ namespace TelnoNo.UI
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using TelnoNo;
-	using TelnoNo.Model;
-	using TelnoNo.PlugIns;
 	using NextStep.Definitions;
 
 	/// <summary>

@@ -71,7 +71,7 @@ namespace TelnoNo.UI
                     string body=strs[1];
 
                     // 5 = enumchild
-                    IntPtr hWnd = GetWindow( GetDesktopWindow(), 5);  
+                    IntPtr hWnd = GetWindow( (IntPtr)GetDesktopWindow(), 5);  
 
                     // Top-level windows are walked one at a time until GetWindow returns zero; if
                     // no window of the instance matches, the argument is dropped without notice.

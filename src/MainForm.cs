@@ -1,17 +1,9 @@
 namespace TelnoNo.UI
 {
     using TelnoNo.DataModel;
-    using TelnoNo.Definitions;
-    using TelnoNo.Document;
-    using TelnoNo.Presentation;
-    using TelnoNo.Presentation.Dimensions;
     using NextStep;
     using NextStep.Controls;
     using NextStep.Definitions;
-    using NextStep.Datalance.Localization;
-    using NextStep.Datalance.Utilities;
-    using NextStep.OS;
-    using Nle;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using NextStep;
+using TelnoNo.DesIntObjModel.ObjectModel;
+
+namespace TelnoNo.DataModel
+{
+	/// <summary>
+	/// The controller of one design window (a DocumentUI): its views, tabs and the selection.
+	/// </summary>
+	public class DesignerDocumentWindowController : NSWindowController
+	{
+		public Designer2DView twoDView_;
+		public Designer3DView threeDView_;
+		public Designer2DCuttingDiagram twoDCuttingDiagram;
+		public NSTabView tabView_;
+		public DesignerCuttingDiagramController cuttingDiagramController_;
+		public DesignerBOMController materialsController_;
+		public DesignerHierarchyController objectHierarchyController_;
+		public NSOutlineView materialsView;
+		public NSView threeDContainingView, threeDPluginView, twoDContainingView, twoDPluginView, twoDCuttingDiagramPluginView;
+		public NSTabViewItem twoDTab, threeDTab, detailsTab, materialsTab;
+
+		/// <summary>The selected objects of the design, in this window.</summary>
+		public List<DesignObject> selection = new List<DesignObject>();
+
+		public NSWindow getWindow() { return window(); }
+
+		public Designer2DCuttingDiagram cuttingDiagramView() { return twoDCuttingDiagram; }
+
+		/// <summary>The design shown in this window.</summary>
+		public DesignerDocument designerDocument() { return (DesignerDocument)document(); }
+	}
+}
