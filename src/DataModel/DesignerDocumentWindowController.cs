@@ -29,5 +29,31 @@ namespace TelnoNo.DataModel
 
 		/// <summary>The design shown in this window.</summary>
 		public DesignerDocument designerDocument() { return (DesignerDocument)document(); }
+
+		/// <summary>The settings of the design shown in this window.</summary>
+		public DesignSettings settings() { return designerDocument().documentData().settings; }
+
+		/// <summary>Shows the design again: the views, the materials list, the details and the inspector.</summary>
+		public void refresh()
+		{
+			selection.RemoveAll(o => !designerDocument().documentData().allObjects().Contains(o));
+			if (twoDView_ == null)
+				return;
+			twoDView_.setNeedsDisplay(true);
+			threeDView_.setNeedsDisplay(true);
+			twoDCuttingDiagram.setNeedsDisplay(true);
+			materialsController_.reloadData();
+			if (objectHierarchyController_ != null)
+				objectHierarchyController_.reloadData();
+			synchronizeWindowTitleWithDocumentName();
+			DesignerInspectorController.selectionChanged(this);
+		}
+
+		/// <summary>Selects the given objects in this window.</summary>
+		public void setSelection(IEnumerable<DesignObject> objects)
+		{
+			selection = new List<DesignObject>(objects);
+			refresh();
+		}
 	}
 }

@@ -14,5 +14,10 @@ namespace TelnoNo.DataModel
 		public DesignerDimensionsController dimensionsController;
 		public NSTableView dimensionsView;
 		public DesignerAutoCompletionFormatter autoCompletionFormatter_ = new DesignerAutoCompletionFormatter();
+
+		/// <summary>The inspector shows the selection of the given design window.</summary>
+		public static void selectionChanged(DesignerDocumentWindowController controller)
+		{
+		}
 	}
 }

@@ -40,10 +40,12 @@ namespace TelnoNo.DataModel
 		public NSButton fullyQualifyNamesCheckbox;
 		public NSOutlineView billOfMaterialsView_;
 		public void fullyQualifyNamesCheckboxAction(object sender) { }
+		public void reloadData() { }
 	}
 
 	/// <summary>The Details tab's object hierarchy.</summary>
 	public class DesignerHierarchyController : NSObject
 	{
+		public void reloadData() { }
 	}
 }

@@ -287,6 +287,8 @@ namespace NextStep
         /// <summary>Asks for the file to save to (SaveFileDialog); null when cancelled.</summary>
         protected virtual string runSavePanel(string suggested)
         {
+            if (NSPanelAnswers.savePanel != null)
+                return NSPanelAnswers.savePanel(suggested);
             NSDocumentController dc = NSDocumentController.sharedDocumentController();
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
@@ -302,6 +304,8 @@ namespace NextStep
         /// <summary>Shows a message box with <paramref name="buttons"/>; returns the answer.</summary>
         protected virtual DialogResult runAlert(string message, MessageBoxButtons buttons)
         {
+            if (NSPanelAnswers.alert != null)
+                return NSPanelAnswers.alert(message, buttons);
             return MessageBox.Show(message, Application.ProductName, buttons, MessageBoxIcon.Warning);
         }
 
@@ -478,6 +482,8 @@ namespace NextStep
         /// <summary>Asks for files to open (OpenFileDialog); null when cancelled.</summary>
         protected virtual string[] runOpenPanel()
         {
+            if (NSPanelAnswers.openPanel != null)
+                return NSPanelAnswers.openPanel();
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = fileFilter();
@@ -489,6 +495,8 @@ namespace NextStep
         /// <summary>Shows a message box with <paramref name="buttons"/>; returns the answer.</summary>
         protected virtual DialogResult runAlert(string message, MessageBoxButtons buttons)
         {
+            if (NSPanelAnswers.alert != null)
+                return NSPanelAnswers.alert(message, buttons);
             return MessageBox.Show(message, Application.ProductName, buttons, MessageBoxIcon.Warning);
         }
 
@@ -517,4 +525,15 @@ namespace NextStep
     }
 
     #endregion
+
+    /// <summary>
+    /// Answers that stand in for the user at the file panels and alerts (a test sets them); while
+    /// a field is null its WinForms dialog is shown.
+    /// </summary>
+    public static class NSPanelAnswers
+    {
+        public static Func<string, string> savePanel;
+        public static Func<string[]> openPanel;
+        public static Func<string, MessageBoxButtons, DialogResult> alert;
+    }
 }

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using NextStep;
+using TelnoNo.UI;
+using Xunit;
+
+namespace TelnoNo.Tests
+{
+	/// <summary>
+	/// Runs the program's main form once for all tests, as Main does (Application.Run on an STA
+	/// thread), with the user's folders in a fresh temporary home; ui() runs code on its thread.
+	/// </summary>
+	public class App : IDisposable
+	{
+		public static readonly string home = Path.Combine(Path.GetTempPath(), "telnono-tests-" + Guid.NewGuid().ToString("N"));
+		public MainForm mainForm;
+		readonly ManualResetEvent started = new ManualResetEvent(false);
+
+		public App()
+		{
+			Directory.CreateDirectory(home);
+			Environment.SetEnvironmentVariable("HOME", home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
+			Thread thread = new Thread(delegate ()
+			{
+				mainForm = new MainForm();
+				mainForm.Shown += delegate { started.Set(); };
+				Application.Run(mainForm);
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
+			thread.Start();
+			Assert.True(started.WaitOne(60000), "the main window did not open");
+		}
+
+		/// <summary>Runs the action on the program's UI thread and lets pending events through.</summary>
+		public void ui(Action action)
+		{
+			mainForm.Invoke((MethodInvoker)delegate
+			{
+				action();
+				Application.DoEvents();
+			});
+		}
+
+		public T ui<T>(Func<T> function)
+		{
+			T result = default(T);
+			ui(delegate { result = function(); });
+			return result;
+		}
+
+		/// <summary>Clicks a main-menu item as a user does: its menu opens (validation), then the click.</summary>
+		public void click(MenuItem item)
+		{
+			ui(delegate
+			{
+				NSMenuItem nsItem = NSApplication.NSApp.mainMenu().itemForMenuItem(item);
+				nsItem.TriggerClickEvent(EventArgs.Empty);
+			});
+		}
+
+		/// <summary>Opens the menus so that every item is validated, as a user opening them would.</summary>
+		public void validateMenus()
+		{
+			ui(delegate { NSApplication.NSApp.mainMenu().validate(); });
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+
+	[CollectionDefinition("app")]
+	public class AppCollection : ICollectionFixture<App> { }
+}
