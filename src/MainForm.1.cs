@@ -62,6 +62,27 @@ namespace TelnoNo.UI
 
 		#endregion Constructor and Dispose
 
+		#region second launch
+
+		/// <summary>
+		/// A second launch posts message 99999 with 123 and 123 after putting its file path on the
+		/// clipboard; the path is then opened here as a dropped file would be.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == 99999 && (long)m.WParam == 123 && (long)m.LParam == 123)
+			{
+				IDataObject data = Clipboard.GetDataObject();
+				string path = data == null ? null : data.GetData(DataFormats.Text) as string;
+				if (path != null)
+					NextStep.NSApplication.NSApp.ProcessWindowsEvent(_applicationController, new NextStep.SEL("_window_openDocument:"), new object[] { path });
+				return;
+			}
+			base.WndProc(ref m);
+		}
+
+		#endregion second launch
+
 		#region Windows Form Designer generated code (part 1)
 
 		/// <summary>

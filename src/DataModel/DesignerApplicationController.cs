@@ -53,16 +53,6 @@ namespace TelnoNo.DataModel
 			return new DesignerDocument();
 		}
 
-		/// <summary>Reads a design file; null when the file holds no design.</summary>
-		public override NSDocument makeDocumentWithContentsOfFile(string fileName, string type)
-		{
-			DesignerDocument doc = new DesignerDocument();
-			if (!File.Exists(fileName) || !doc.readFromFile(fileName, type))
-				return null;
-			doc.setFileName(fileName);
-			return doc;
-		}
-
 		public override string fileFilter()
 		{
 			return "TelnoNo designs (*.tno)|*.tno|All files (*.*)|*.*";
@@ -71,6 +61,20 @@ namespace TelnoNo.DataModel
 		public void newDocumentAction(object sender)
 		{
 			openUntitledDocumentOfType(DesignFileType, true);
+		}
+
+		/// <summary>Closes every window of the current design; an edited design asks to be saved first.</summary>
+		public void closeDesignMenuAction(object sender)
+		{
+			NSDocument doc = DesignerBannersController.currentController().document();
+			if (doc.canClose())
+				doc.close();
+		}
+
+		/// <summary>Closes the current design window; the last window of an edited design asks to save first.</summary>
+		public void closeWindowMenuAction(object sender)
+		{
+			NSApplication.NSApp.currentWindow.performClose(sender);
 		}
 
 		/// <summary>Opens a file dropped on the main window.</summary>

@@ -17,6 +17,14 @@ namespace TelnoNo.DataModel
 			addWindowController(new DesignerDocumentWindowController());
 		}
 
+		/// <summary>Open a Copy, Clone the Design View: one more window on this design.</summary>
+		public void sameDocument(object sender)
+		{
+			DesignerDocumentWindowController controller = new DesignerDocumentWindowController();
+			addWindowController(controller);
+			controller.showWindow(sender);
+		}
+
 		/// <summary>Reads the design; false when the file holds no design.</summary>
 		public override bool readFromFile(string fileName, string docType)
 		{
