@@ -23,6 +23,7 @@ namespace TelnoNo.UI
 				if (!Contains(child))
 					Add(child);
 				base.SetChildIndex(child, newIndex);
+				child.Visible = ((TabControl)Owner).SelectedIndex == newIndex;
 			}
 		}
 	}
