@@ -418,11 +418,11 @@ namespace NextStep
             return displayName;
         }
 
-        /// <summary>Sets the loaded window's title from the document's displayName().</summary>
+        /// <summary>Sets the loaded window's title from the document's displayName(), marked with * while it has unsaved changes.</summary>
         public void synchronizeWindowTitleWithDocumentName()
         {
             if (_window != null && _document != null)
-                _window.setTitle(windowTitleForDocumentDisplayName(_document.displayName()));
+                _window.setTitle(windowTitleForDocumentDisplayName(_document.displayName()) + (_document.isDocumentEdited() ? " *" : ""));
         }
     }
 

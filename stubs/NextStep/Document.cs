@@ -67,6 +67,8 @@ namespace NextStep
             else
                 _changeCount++;
             _closeApproved = false;
+            foreach (NSWindowController wc in windowControllers())
+                wc.synchronizeWindowTitleWithDocumentName();
         }
 
         /// <summary>The document's undo manager; its undos and redos update the change count.</summary>

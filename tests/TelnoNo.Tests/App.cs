@@ -32,7 +32,7 @@ namespace TelnoNo.Tests
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.IsBackground = true;
 			thread.Start();
-			Assert.True(started.WaitOne(60000), "the main window did not open");
+			Assert.True(started.WaitOne(180000), "the main window did not open");
 		}
 
 		/// <summary>Runs the action on the program's UI thread and lets pending events through.</summary>

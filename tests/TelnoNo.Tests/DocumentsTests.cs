@@ -136,6 +136,7 @@ namespace TelnoNo.Tests
 			app.validateMenus();
 			Assert.False(app.ui(() => f.menuItemRevertToSaved.Enabled));
 			app.ui(() => doc.change(() => doc.documentData().objects.Clear()));
+			Assert.Equal("revert *", app.ui(() => f.ActiveMdiChild.Text));
 			app.validateMenus();
 			Assert.True(app.ui(() => f.menuItemRevertToSaved.Enabled));
 			NSPanelAnswers.alert = (m, b) => DialogResult.OK;
