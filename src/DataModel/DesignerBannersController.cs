@@ -7,7 +7,7 @@ namespace TelnoNo.DataModel
 	/// The controller of the palettes (views &amp; scale, units, grid, kerf) and of the toolbar's
 	/// view buttons. It acts on the current design window and shows its settings.
 	/// </summary>
-	public class DesignerBannersController : NSWindowController
+	public partial class DesignerBannersController : NSWindowController
 	{
 		public const string SaveDocToolbarItemIdentifier = "DesignerSaveDocToolbarItem";
 
@@ -38,7 +38,6 @@ namespace TelnoNo.DataModel
 		}
 
 		#region palettes
-		public void updateScalePalette() { }
 		public void updateViewsPalette() { }
 		public void updateGridPalette() { }
 		public void updateUnitsPalette() { }
@@ -50,9 +49,6 @@ namespace TelnoNo.DataModel
 		public void decimalDigitsTextFieldAction(object sender) { }
 		public void fisheyeSliderAction(object sender) { }
 		public void fineGridLinesPerUnitAction(object sender) { }
-		public void fitDesignInWindowButtonAction(object sender) { }
-		public void moveOriginToCenterAction(object sender) { }
-		public void centerDocumentObjectButtonAction(object sender) { }
 		public void lockUnitsCheckboxAction(object sender) { }
 		public void linkedUnitsButtonAction(object sender) { }
 		public void showsHiddenCheckboxAction(object sender) { }
@@ -65,14 +61,9 @@ namespace TelnoNo.DataModel
 		public void showsNamesCheckboxAction(object sender) { }
 		public void showsLargerUnitsCheckboxAction(object sender) { }
 		public void usesDecimalsCheckboxAction(object sender) { }
-		public void scaleExactnessButtonAction(object sender) { }
 		public void showsAllDimensionsCheckboxAction(object sender) { }
-		public void showsCuttingDiagramCheckboxAction(object sender) { }
-		public void superZoomSliderAction(object sender) { }
-		public void zoomSliderAction(object sender) { }
 		public void transparencySliderAction(object sender) { }
 		public void unitsPerCoarseGridLineAction(object sender) { }
-		public void sawKerfSliderAction(object sender) { }
 		public void setCalculatorMeasurementUnitsAction(object sender) { }
 		public void setRulerMeasurementUnitsAction(object sender) { }
 		public void availableUnitsMatrixAction(object sender) { }

@@ -31,7 +31,7 @@ namespace TelnoNo.DataModel
 		/// <summary>Zoom: screen pixels per inch is 72 times this.</summary>
 		public double scale = 1;
 		public bool scaleExact;
-		/// <summary>Where the origin lies, in pixels from the view's top-left corner.</summary>
+		/// <summary>Where the origin lies, in pixels from the view's lower-left corner.</summary>
 		public double originX = 40, originY = 40;
 		/// <summary>0 to 100 percent.</summary>
 		public double transparency, fisheye;
