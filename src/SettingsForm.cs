@@ -570,6 +570,12 @@ namespace TelnoNo.UI
 			// its palettes are null, closing the form throws.
 			_bannerController.gridPalette.setIsVisible(false);
 			_bannerController.unitsPalette.setIsVisible(false);
+			// Closed modeless, the form would be disposed, yet the Settings menu shows it again.
+			if (!Modal)
+			{
+				e.Cancel = true;
+				Hide();
+			}
 		}
 
 

@@ -129,6 +129,7 @@ namespace TelnoNo.DataModel
 		/// </summary>
 		public bool validateMenuItem(NSMenuItem item)
 		{
+			showSettingState(item);
 			switch (item.action().name)
 			{
 				case "newDocumentAction:":

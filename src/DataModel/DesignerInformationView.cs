@@ -8,9 +8,10 @@ namespace TelnoNo.DataModel
 	{
 		public DesignerInformationView(Panel panel, NSWindow window) : base(panel, window) { }
 
+		/// <summary>Shows or hides the palette; isHidden() tells which even while its window is hidden.</summary>
 		public void setIsVisible(bool visible)
 		{
-			winControl.Visible = visible;
+			setHidden(!visible);
 		}
 	}
 }

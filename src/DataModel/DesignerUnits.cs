@@ -43,10 +43,12 @@ namespace TelnoNo.DataModel
 			string unit = s.rulerUnits;
 			if (s.showsLargerUnits && (unit == "inches" || unit == "feet"))
 			{
-				string sign = inches < 0 ? "-" : "";
-				double a = Math.Abs(inches);
+				int digits = Math.Max(0, Math.Min(10, s.decimalDigits));
+				double step = s.usesDecimals ? Math.Pow(10, -digits) : 1.0 / (1L << digits);
+				double a = Math.Round(Math.Abs(inches) / step) * step;
+				string sign = inches < 0 && a > 0 ? "-" : "";
 				int feet = (int)Math.Floor(a / 12 + 1e-9);
-				string rest = number(a - feet * 12, "inches", s);
+				string rest = number(Math.Max(0, a - feet * 12), "inches", s);
 				return feet == 0 ? sign + rest + "\"" : sign + feet + "' " + rest + "\"";
 			}
 			return number(inches / inchesPerUnit(unit), unit, s) + suffixes[index(unit)];
@@ -68,13 +70,15 @@ namespace TelnoNo.DataModel
 			return sign + (whole == 0 ? "" : whole + " ") + num + "/" + d;
 		}
 
+		const string numberPattern = @"(?:\d+(?:\.\d*)?|\.\d+)";
 		static readonly Regex lengthPattern = new Regex(
-			@"^\s*(?:(?<feet>-?\d+(?:\.\d+)?)\s*'\s*)?(?:(?<whole>-?\d+(?:\.\d+)?)?\s*(?:(?<num>\d+)\s*/\s*(?<den>\d+))?)?\s*(?<unit>[a-zµ""]*)\s*$",
+			@"^\s*(?<sign>-)?\s*(?:(?<feet>" + numberPattern + @")\s*'\s*)?(?:(?<whole>" + numberPattern + @")(?:\s+(?<num>\d+)\s*/\s*(?<den>\d+))?|(?<num>\d+)\s*/\s*(?<den>\d+))?\s*(?<unit>[a-zµ""']*)\s*$",
 			RegexOptions.IgnoreCase);
 
 		/// <summary>
-		/// Reads a length such as 3' 4 1/2", 4.5, 1/2, 25 mm or 2 cm; a number without a unit is
-		/// in the ruler units. Returns false, leaving inches 0, for text it cannot read.
+		/// Reads a length such as 3' 4 1/2", -1/2, 4.5, 25 mm or 2 cm; a number without a unit is
+		/// in the ruler units. A unit typed with the number becomes the ruler unit unless Lock
+		/// Units is on. Returns false, leaving inches 0, for text it cannot read.
 		/// </summary>
 		public static bool parse(string text, DesignSettings s, out double inches)
 		{
@@ -88,17 +92,16 @@ namespace TelnoNo.DataModel
 				double den = double.Parse(m.Groups["den"].Value, CultureInfo.InvariantCulture);
 				if (den == 0)
 					return false;
-				double frac = double.Parse(m.Groups["num"].Value, CultureInfo.InvariantCulture) / den;
-				value += value < 0 || m.Groups["whole"].Value.StartsWith("-") ? -frac : frac;
+				value += double.Parse(m.Groups["num"].Value, CultureInfo.InvariantCulture) / den;
 			}
+			double sign = m.Groups["sign"].Success ? -1 : 1;
 			string unit = s.rulerUnits;
 			string suffix = m.Groups["unit"].Value.ToLowerInvariant();
 			if (m.Groups["feet"].Success)
 			{
-				double feet = double.Parse(m.Groups["feet"].Value, CultureInfo.InvariantCulture);
 				if (suffix != "" && suffix != "\"" && suffix != "in")
 					return false;
-				inches = feet * 12 + (feet < 0 ? -Math.Abs(value) : value);
+				inches = sign * (double.Parse(m.Groups["feet"].Value, CultureInfo.InvariantCulture) * 12 + value);
 				return true;
 			}
 			if (suffix != "")
@@ -110,9 +113,33 @@ namespace TelnoNo.DataModel
 				if (i < 0)
 					return false;
 				unit = names[i];
+				if (!s.lockUnits && unit != s.rulerUnits)
+				{
+					s.rulerUnits = unit;
+					s.availableUnits = groupOf(unit);
+				}
 			}
-			inches = value * inchesPerUnit(unit);
+			inches = sign * value * inchesPerUnit(unit);
 			return true;
+		}
+
+		/// <summary>The group (0 American, 1 Metric, 2 Other) that offers the unit.</summary>
+		public static int groupOf(string unit)
+		{
+			for (int g = 0; g < groups.Length; g++)
+				if (Array.IndexOf(groups[g], unit) >= 0)
+					return g;
+			return 0;
+		}
+
+		/// <summary>The unit of the group nearest in size to the given one (itself if the group offers it).</summary>
+		public static string nearest(string unit, int group)
+		{
+			string best = groups[group][0];
+			foreach (string u in groups[group])
+				if (Math.Abs(Math.Log(inchesPerUnit(u) / inchesPerUnit(unit))) < Math.Abs(Math.Log(inchesPerUnit(best) / inchesPerUnit(unit))))
+					best = u;
+			return best;
 		}
 	}
 }
