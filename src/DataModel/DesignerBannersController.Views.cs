@@ -41,23 +41,6 @@ namespace TelnoNo.DataModel
 			return 0.5;
 		}
 
-		/// <summary>The offered unit (of American, Metric or Other) nearest in size to what an inch at 1:1 shows at the scale.</summary>
-		public static string unitForScale(double scale, int availableUnits)
-		{
-			string best = null;
-			double distance = double.MaxValue;
-			foreach (string unit in DesignerUnits.groups[availableUnits])
-			{
-				double d = Math.Abs(Math.Log(DesignerUnits.inchesPerUnit(unit) * scale, 2));
-				if (d < distance)
-				{
-					distance = d;
-					best = unit;
-				}
-			}
-			return best;
-		}
-
 		/// <summary>The saw kerf in the ruler units, to a 16th of an inch (4 decimals) at least.</summary>
 		public static string kerfText(DesignSettings s)
 		{
@@ -112,16 +95,15 @@ namespace TelnoNo.DataModel
 			updateScalePalette();
 		}
 
-		/// <summary>Super zoom: the scale from miles to microns, the ruler units following it.</summary>
+		/// <summary>Super zoom, the units slider: it picks the ruler units and zooms the current view to the scale that suits them.</summary>
 		public void superZoomSliderAction(object sender)
 		{
+			unitsSliderChanged();
 			DesignerDocumentWindowController c = currentController();
 			if (c == null)
 				return;
-			c.settings().rulerUnits = unitForScale(scaleForSuperZoom(superZoomSlider.doubleValue()), c.settings().availableUnits);
 			c.zoomTo(scaleForSuperZoom(superZoomSlider.doubleValue()));
 			updateScalePalette();
-			updateUnitsPalette();
 		}
 
 		/// <summary>Exact: the scale keeps to powers of two (1:1 among them).</summary>

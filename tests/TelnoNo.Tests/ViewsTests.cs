@@ -262,7 +262,6 @@ namespace TelnoNo.Tests
 			Assert.Equal(1, DesignerBannersController.scaleForSuperZoom(0.5), 9);
 			Assert.Equal(25400, DesignerBannersController.scaleForSuperZoom(1), 6);
 			Assert.Equal(0.63, DesignerBannersController.superZoomValue(DesignerBannersController.scaleForSuperZoom(0.63)), 9);
-			Assert.Equal(new[] { "feet", "centimeters" }, new[] { DesignerBannersController.unitForScale(0.1, 0), DesignerBannersController.unitForScale(1, 1) });
 			DesignSettings s = new DesignSettings { scale = 1, originX = 100, originY = 50 };
 			WC.setScale(s, new Size(400, 300), 2);
 			Assert.Equal(new[] { 2, 0, -50.0 }, new[] { s.scale, s.originX, s.originY });
