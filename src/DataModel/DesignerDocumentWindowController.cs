@@ -7,7 +7,7 @@ namespace TelnoNo.DataModel
 	/// <summary>
 	/// The controller of one design window (a DocumentUI): its views, tabs and the selection.
 	/// </summary>
-	public class DesignerDocumentWindowController : NSWindowController
+	public partial class DesignerDocumentWindowController : NSWindowController
 	{
 		public Designer2DView twoDView_;
 		public Designer3DView threeDView_;

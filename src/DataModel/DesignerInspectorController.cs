@@ -1,10 +1,13 @@
+using System.Collections.Generic;
 using NextStep;
+using TelnoNo.DesIntObjModel.ObjectModel;
 
 namespace TelnoNo.DataModel
 {
 	/// <summary>
-	/// The controller of the main window's inspector: its tabs and the controllers of the
-	/// dimensions table, the repeat tab, the library and the rotate tab.
+	/// The controller of the main window's inspector: its tabs, the kind and name of the
+	/// selection, and the controllers of the dimensions table, the repeat tab, the library and
+	/// the rotate tab.
 	/// </summary>
 	public class DesignerInspectorController : NSWindowController
 	{
@@ -14,10 +17,56 @@ namespace TelnoNo.DataModel
 		public DesignerDimensionsController dimensionsController;
 		public NSTableView dimensionsView;
 		public DesignerAutoCompletionFormatter autoCompletionFormatter_ = new DesignerAutoCompletionFormatter();
+		public NSTabView inspectorTabView;
+		public NSTextField objectTypeLabel, nameTextField;
+		public NSButton groupCheckbox, ungroupCheckbox;
 
-		/// <summary>The inspector shows the selection of the given design window.</summary>
+		/// <summary>The running program's inspector controller, or null before start-up.</summary>
+		static DesignerInspectorController shared()
+		{
+			DesignerApplicationController app = NSApplication.NSApp.@delegate() as DesignerApplicationController;
+			return app == null ? null : app.inspectorController;
+		}
+
+		/// <summary>
+		/// A design window's design or selection changed, or another window became current: the
+		/// inspector shows the current window's selection.
+		/// </summary>
 		public static void selectionChanged(DesignerDocumentWindowController controller)
 		{
+			DesignerInspectorController inspector = shared();
+			if (inspector != null && inspector.objectTypeLabel != null)
+				inspector.showSelection(DesignerBannersController.currentController());
+		}
+
+		/// <summary>Shows the kind and name of the window's selection and its dimensions.</summary>
+		void showSelection(DesignerDocumentWindowController c)
+		{
+			List<DesignObject> s = c == null ? new List<DesignObject>() : c.selection;
+			objectTypeLabel.setStringValue(s.Count == 0 ? "No Selection" : s.Count == 1 ? s[0].kind : "Multiple Selection");
+			nameTextField.setStringValue(s.Count == 1 ? s[0].name : "");
+			nameTextField.setEnabled(s.Count == 1);
+			if (dimensionsView != null)
+				dimensionsView.reloadData();
+		}
+
+		/// <summary>Selects the inspector tab whose Tag is the given text (Object, Attribute, Library, Layout, Repeat, Colors...).</summary>
+		public void selectTab(string tag)
+		{
+			foreach (NSTabViewItem item in inspectorTabView.tabViewItems())
+				if (Equals(item.winTabPage.Tag, tag))
+					inspectorTabView.selectTabViewItemAtIndex(inspectorTabView.indexOfTabViewItem(item));
+		}
+
+		/// <summary>A new name typed for the only selected object renames it (undoable).</summary>
+		public void nameTextFieldAction(object sender)
+		{
+			DesignerDocumentWindowController c = DesignerBannersController.currentController();
+			if (c == null || c.selection.Count != 1)
+				return;
+			DesignObject o = c.selection[0];
+			string name = nameTextField.stringValue();
+			c.designerDocument().change(() => o.name = name);
 		}
 	}
 }
