@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using NextStep;
 using TelnoNo.DataModel;
@@ -10,7 +11,7 @@ namespace TelnoNo.UI
 		/// <summary>
 		/// Hands the inspector controller the inspector's tab view, the selection's kind and name
 		/// fields and the Layout tab's Group and Ungroup buttons; the inspector follows the current
-		/// design window.
+		/// design window once a window has become current or closed.
 		/// </summary>
 		public void initializeInspectorController()
 		{
@@ -28,7 +29,20 @@ namespace TelnoNo.UI
 			_inspectorController.ungroupCheckbox = (NSButton)new NSButton(ungroupCheckbox, window).init();
 			_inspectorController.ungroupCheckbox.setTargetAndAction(_applicationController,
 				new IBActionEvent(_applicationController.ungroupObjectsAction));
-			MdiChildActivate += delegate { DesignerInspectorController.selectionChanged(DesignerBannersController.currentController()); };
+			EventHandler follow = delegate
+			{
+				if (IsHandleCreated)
+					BeginInvoke((MethodInvoker)delegate { DesignerInspectorController.selectionChanged(DesignerBannersController.currentController()); });
+			};
+			MdiChildActivate += delegate(object sender, EventArgs e)
+			{
+				follow(sender, e);
+				if (ActiveMdiChild != null)
+				{
+					ActiveMdiChild.Disposed -= follow;
+					ActiveMdiChild.Disposed += follow;
+				}
+			};
 			DesignerInspectorController.selectionChanged(null);
 		}
 

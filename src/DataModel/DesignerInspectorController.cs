@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using NextStep;
 using TelnoNo.DesIntObjModel.ObjectModel;
 
@@ -39,14 +40,19 @@ namespace TelnoNo.DataModel
 				inspector.showSelection(DesignerBannersController.currentController());
 		}
 
-		/// <summary>Shows the kind and name of the window's selection and its dimensions.</summary>
+		/// <summary>
+		/// Shows the kind and name of the window's selection and its dimensions; the table is
+		/// reloaded once the grid has finished the edit that may have caused the change.
+		/// </summary>
 		void showSelection(DesignerDocumentWindowController c)
 		{
 			List<DesignObject> s = c == null ? new List<DesignObject>() : c.selection;
 			objectTypeLabel.setStringValue(s.Count == 0 ? "No Selection" : s.Count == 1 ? s[0].kind : "Multiple Selection");
 			nameTextField.setStringValue(s.Count == 1 ? s[0].name : "");
 			nameTextField.setEnabled(s.Count == 1);
-			if (dimensionsView != null)
+			if (dimensionsView != null && dimensionsView.winControl.IsHandleCreated)
+				dimensionsView.winControl.BeginInvoke((MethodInvoker)dimensionsView.reloadData);
+			else if (dimensionsView != null)
 				dimensionsView.reloadData();
 		}
 

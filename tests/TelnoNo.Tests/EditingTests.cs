@@ -179,7 +179,7 @@ namespace TelnoNo.Tests
 			app.click(f.menuItemInspector);
 			Assert.Equal(new[] { "Block", "A" }, app.ui(() => new[] { f.objectTypeLabel.Text, f.nameTextField.Text }));
 			Assert.Equal("X,Y,Z,Width,Height,Depth", app.ui(() => string.Join(",", ((DataView)f.dimensionsViewObject.DataSource).Table.Rows.Cast<DataRow>().Select(r => r[0]))));
-			app.ui(() => { var name = f.inspectorController.nameTextField; name.setStringValue("Shelf"); name.sendAction(); });
+			type(f.nameTextField, "Shelf");
 			Assert.Equal("Shelf", top()[0].name);
 			typeDimension(3, "3 1/2");
 			Assert.Equal(3.5, top()[0].width);
@@ -204,7 +204,9 @@ namespace TelnoNo.Tests
 		[Fact]
 		public void RotateTabKeepsAngleRiseAndRunInStep()
 		{
-			app.ui(() => { var a = f.top3DAngleController; a.riseTextField.setStringValue("1"); a.riseTextField.sendAction(); });
+			pick(f.tabForRotate);
+			type(f.runTextFieldX, "1");
+			type(f.riseTextFieldX, "1");
 			Assert.Equal(new object[] { "45", 45000 }, app.ui(() => new object[] { f.angleTextFieldX.Text, f.angleSliderX.Value }));
 			app.ui(() => { f.angleSliderY.Value = -30000; f.bottom3DAngleController.angleSlider.sendAction(); });
 			Assert.Equal(new[] { "-30", "-0.577", "1" }, app.ui(() => new[] { f.angleTextFieldY.Text, f.riseTextFieldY.Text, f.runTextFieldY.Text }));
@@ -276,7 +278,7 @@ namespace TelnoNo.Tests
 				case "Group": app.click(f.menuItemGroup); break;
 				case "Repeater": app.click(f.menuItemCreateStairs); break;
 				case "Restore": app.click(f.menuItemRestoreOrigianalFromRepeater); break;
-				case "Rename": app.ui(() => { var name = f.inspectorController.nameTextField; name.setStringValue("Leg"); name.sendAction(); }); break;
+				case "Rename": type(f.nameTextField, "Leg"); break;
 				case "Dimension": typeDimension(0, "12"); break;
 			}
 			string after = xml();
@@ -334,8 +336,8 @@ namespace TelnoNo.Tests
 		[InlineData("rise", "-2", "0", "0", "1")]
 		public void AngleIsTheArctangentOfRiseOverRunWithinTheSlider(string field, string typed, string angle, string rise, string run)
 		{
-			app.click(f.menuItemInspector);
-			app.ui(() => { f.inspectorTabView.SelectedTab = f.tabForRotate; f.top3DAngleController.setRiseAndRun(0, 1); });
+			pick(f.tabForRotate);
+			app.ui(() => f.top3DAngleController.setRiseAndRun(0, 1));
 			type(field == "rise" ? f.riseTextFieldX : field == "run" ? f.runTextFieldX : f.angleTextFieldX, typed);
 			Assert.Equal(new[] { angle, rise, run }, app.ui(() => new[] { f.angleTextFieldX.Text, f.riseTextFieldX.Text, f.runTextFieldX.Text }));
 			Assert.Equal(double.Parse(angle) * 1000, app.ui(() => f.angleSliderX.Value), 0);
