@@ -81,6 +81,7 @@ namespace TelnoNo.DataModel
 			board.SetData(ObjectsClipboardFormat, Encoding.UTF8.GetString(xml.ToArray()).TrimStart('\uFEFF'));
 			board.SetData(DataFormats.UnicodeText, string.Join(Environment.NewLine, selection.ConvertAll(o => o.name).ToArray()));
 			Clipboard.SetDataObject(board, true);
+			NSApplication.NSApp.mainMenu().validate();
 		}
 
 		/// <summary>Adds copies of the objects on the clipboard, a little offset, and selects them.</summary>

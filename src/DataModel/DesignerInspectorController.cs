@@ -31,13 +31,16 @@ namespace TelnoNo.DataModel
 
 		/// <summary>
 		/// A design window's design or selection changed, or another window became current: the
-		/// inspector shows the current window's selection.
+		/// inspector shows the current window's selection, and the menu items are validated again
+		/// so that their keyboard shortcuts act only when the items can.
 		/// </summary>
 		public static void selectionChanged(DesignerDocumentWindowController controller)
 		{
 			DesignerInspectorController inspector = shared();
 			if (inspector != null && inspector.objectTypeLabel != null)
 				inspector.showSelection(DesignerBannersController.currentController());
+			if (NSApplication.NSApp.mainMenu() != null)
+				NSApplication.NSApp.mainMenu().validate();
 		}
 
 		/// <summary>

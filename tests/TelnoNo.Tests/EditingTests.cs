@@ -83,9 +83,11 @@ namespace TelnoNo.Tests
 			app.click(f.menuItemSelectAll);
 			Assert.Equal("A,B,C", selected());
 			Assert.Equal("Multiple Selection", app.ui(() => f.objectTypeLabel.Text));
+			Assert.True(app.ui(() => f.menuItemCopy.Enabled), "shortcut keys need the items enabled before the menu opens");
 			app.click(f.menuItemDeselectAll);
 			Assert.Equal("", selected());
 			Assert.Equal("No Selection", app.ui(() => f.objectTypeLabel.Text));
+			Assert.False(app.ui(() => f.menuItemCopy.Enabled));
 		}
 
 		[Fact]
