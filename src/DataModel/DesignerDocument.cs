@@ -6,7 +6,7 @@ using TelnoNo.DesIntObjModel.ObjectModel;
 namespace TelnoNo.DataModel
 {
 	/// <summary>A design document: its DesignerDocumentData, read from and written to a design file.</summary>
-	public class DesignerDocument : NSDocument
+	public partial class DesignerDocument : NSDocument
 	{
 		DesignerDocumentData data = new DesignerDocumentData();
 
