@@ -35,6 +35,7 @@ namespace TelnoNo.UI
 			Controls.Add(goOn);
 			AcceptButton = ok;
 			CancelButton = goOn;
+			Shown += delegate { description.Select(0, 0); };
 		}
 
 		/// <summary>Shows the description of the error.</summary>
