@@ -111,7 +111,7 @@ namespace TelnoNo.Tests
 		[Fact]
 		public void PrintWritesThePagesOnThePaperChosenInPageSetup()
 		{
-			newDesign();
+			DesignerDocument doc = newDesign();
 			Assert.True(whileShown("Page Setup", () => app.click(f.menuItemPageSetup), w =>
 			{
 				w.Controls.OfType<RadioButton>().First(r => r.Text == "Landscape").Checked = true;
@@ -123,7 +123,7 @@ namespace TelnoNo.Tests
 			Assert.NotEmpty(pages);
 			Assert.All(pages, page =>
 			{
-				Assert.StartsWith(app.ui(() => f.ActiveMdiChild.Text) + " ", Path.GetFileName(page));
+				Assert.StartsWith(app.ui(() => doc.displayName()) + " ", Path.GetFileName(page));
 				using (Image image = Image.FromFile(page))
 					Assert.Equal(new Size(1100, 850), image.Size);
 			});
