@@ -62,6 +62,17 @@ namespace TelnoNo.Tests
 			});
 		}
 
+		/// <summary>Clicks a toolbar button as a user does (a toggle button changes state first).</summary>
+		public void clickToolbar(ToolBarButton b)
+		{
+			ui(delegate
+			{
+				if (b.Style == ToolBarButtonStyle.ToggleButton)
+					b.Pushed = !b.Pushed;
+				typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(b.Parent, new object[] { new ToolBarButtonClickEventArgs(b) });
+			});
+		}
+
 		/// <summary>Opens the menus so that every item is validated, as a user opening them would.</summary>
 		public void validateMenus()
 		{

@@ -50,7 +50,7 @@ namespace TelnoNo.Tests
 		public void NewOpensAnUntitledWindowWithItsTabs()
 		{
 			app.click(f.menuItemNew);
-			app.click(f.menuItemNew);
+			app.clickToolbar(f.btnNew);
 			Form[] windows = app.ui(() => f.MdiChildren);
 			Assert.Equal(2, windows.Length);
 			Assert.All(windows, w => Assert.IsType<DocumentUI>(w));
@@ -69,14 +69,14 @@ namespace TelnoNo.Tests
 			DesignerDocument doc = newDesign();
 			string file = temp("table.tno");
 			NSPanelAnswers.savePanel = suggested => file;
-			app.click(f.menuItemSave);
+			app.clickToolbar(f.btnSave);
 			Assert.Equal("table", app.ui(() => f.ActiveMdiChild.Text));
 			Assert.False(app.ui(() => doc.isDocumentEdited()));
 			app.click(f.menuItemCloseDesign);
 			Assert.Empty(app.ui(() => f.MdiChildren));
 
 			NSPanelAnswers.openPanel = () => new[] { file };
-			app.click(f.menuItemOpen);
+			app.clickToolbar(f.btnOpen);
 			DesignerDocumentData opened = current().designerDocument().documentData();
 			Assert.Equal(new[] { "shelf", "leg" }, opened.objects.Select(o => o.name));
 			Assert.IsType<Cylinder>(opened.objects[1]);
@@ -125,6 +125,17 @@ namespace TelnoNo.Tests
 			Assert.True(app.ui(() => doc.isDocumentEdited()));
 			using (FileStream s = File.OpenRead(temp("copy.tno")))
 				Assert.Single(DesignerDocumentData.read(s).objects);
+		}
+
+		[Fact]
+		public void SaveAllSavesEveryEditedDesign()
+		{
+			DesignerDocument[] docs = { newDesign(), newDesign() };
+			int n = 0;
+			NSPanelAnswers.savePanel = suggested => temp("all" + n++ + ".tno");
+			app.click(f.menuItemSaveAll);
+			Assert.All(docs, d => Assert.False(app.ui(() => d.isDocumentEdited())));
+			Assert.True(File.Exists(temp("all1.tno")));
 		}
 
 		[Fact]

@@ -57,15 +57,6 @@ namespace TelnoNo.Tests
 			}
 		}
 
-		void clickToolbar(ToolBarButton b)
-		{
-			app.ui(() =>
-			{
-				if (b.Style == ToolBarButtonStyle.ToggleButton)
-					b.Pushed = !b.Pushed;
-				typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b.Parent, new object[] { new ToolBarButtonClickEventArgs(b) });
-			});
-		}
 
 		/// <summary>What a view's drawRect paints, as the control's Paint would have it.</summary>
 		Bitmap paint(NSView view)
@@ -158,13 +149,13 @@ namespace TelnoNo.Tests
 		{
 			withTable((c, b) =>
 			{
-				clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
+				app.clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
 				Assert.True(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible && !c.twoDPluginView.winControl.Visible && app.mainForm.KerfSliderPanel.Visible));
 				Assert.Equal("Cutting Diagram Mode On", app.ui(() => app.mainForm.showsCuttingDiagramCheckbox.ToolTipText));
 				app.ui(() => { b.sawKerfSlider.setDoubleValue(4500); b.sawKerfSlider.sendAction(); });
 				Assert.Equal(1 / 16.0, app.ui(() => c.settings().sawKerf));
 				Assert.Equal("1/16\"", app.ui(() => app.mainForm.sawKerfTextField.Text));
-				clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
+				app.clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
 				Assert.False(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible || app.mainForm.KerfSliderPanel.Visible));
 			});
 		}
@@ -194,15 +185,15 @@ namespace TelnoNo.Tests
 		{
 			withTable((c, b) =>
 			{
-				clickToolbar(app.mainForm.fitDesignInWindowButton);
+				app.clickToolbar(app.mainForm.fitDesignInWindowButton);
 				DesignSettings s = app.ui(() => c.settings());
 				Size size = app.ui(() => c.viewSize());
 				PointF a = Designer2DView.toPixel(s, size.Height, 0, 0), z = Designer2DView.toPixel(s, size.Height, 48, 24);
 				Assert.Equal(1, Math.Max((z.X - a.X) / (size.Width - 2 * WC.FitMargin), (a.Y - z.Y) / (size.Height - 2 * WC.FitMargin)), 3);
 				Assert.Equal(new[] { size.Width / 2.0, size.Height / 2.0 }, new double[] { (a.X + z.X) / 2, (a.Y + z.Y) / 2 }, new Tolerance());
-				clickToolbar(app.mainForm.moveOriginToCenterButton);
+				app.clickToolbar(app.mainForm.moveOriginToCenterButton);
 				Assert.Equal(new[] { size.Width / 2.0, size.Height / 2.0 }, app.ui(() => new[] { c.settings().originX, c.settings().originY }));
-				clickToolbar(app.mainForm.centerDocumentObjectButton);
+				app.clickToolbar(app.mainForm.centerDocumentObjectButton);
 				DesignObject top = app.ui(() => c.designerDocument().documentData().objects[0]);
 				Assert.Equal(new[] { -24.0, -12, 30 }, new[] { top.x, top.y, top.z });
 				app.click(app.mainForm.menuItemUndo);
