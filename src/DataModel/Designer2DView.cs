@@ -107,14 +107,6 @@ namespace TelnoNo.DataModel
 			return new PointF((float)(s.originX + u * k), (float)(viewHeight - (s.originY + v * k)));
 		}
 
-		/// <summary>The design point u, v (inches) under a pixel of a view of the given height.</summary>
-		public static void toDesign(DesignSettings s, int viewHeight, PointF p, out double u, out double v)
-		{
-			double k = pixelsPerInch(s);
-			u = (p.X - s.originX) / k;
-			v = (viewHeight - p.Y - s.originY) / k;
-		}
-
 		static RectangleF toPixels(DesignSettings s, int h, RectangleD r)
 		{
 			PointF a = toPixel(s, h, r.x, r.y + r.height), b = toPixel(s, h, r.x + r.width, r.y);

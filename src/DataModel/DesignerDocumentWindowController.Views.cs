@@ -80,8 +80,7 @@ namespace TelnoNo.DataModel
 		/// <summary>Zooms this window's views by a factor (2 zooms in, 1/2 out).</summary>
 		public void zoomBy(double factor)
 		{
-			setScale(settings(), viewSize(), settings().scale * factor);
-			designerDocument().settingsChanged();
+			zoomTo(settings().scale * factor);
 		}
 
 		/// <summary>Sets this window's scale.</summary>

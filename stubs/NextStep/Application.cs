@@ -92,14 +92,6 @@ namespace NextStep
             get { return _mainForm == null ? null : NSWindow.windowForForm(_mainForm.ActiveMdiChild); }
         }
 
-        /// <summary>The window of the main form (made if no controller has made one yet).</summary>
-        public NSWindow mainWindow()
-        {
-            if (_mainForm == null)
-                return null;
-            return NSWindow.windowForForm(_mainForm) ?? new NSWindow(_mainForm, null);
-        }
-
         /// <summary>The first object that has the selector's method: the current window's controller, its document, the window, the application, its delegate, the shared document controller.</summary>
         public object targetForAction(string selector)
         {
@@ -376,14 +368,6 @@ namespace NextStep
         /// <summary>Called once the window's form is initialised; override to finish setting up.</summary>
         public virtual void windowDidLoad()
         {
-        }
-
-        /// <summary>Sets the window (and makes this its controller).</summary>
-        public void setWindow(NSWindow window)
-        {
-            _window = window;
-            if (window != null && window.windowController() != this)
-                window.setWindowController(this);
         }
 
         /// <summary>The controller's document.</summary>

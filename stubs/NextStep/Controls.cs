@@ -380,12 +380,6 @@ namespace NextStep
             return _row;
         }
 
-        /// <summary>The selected column, or -1.</summary>
-        public int selectedColumn()
-        {
-            return _column;
-        }
-
         /// <summary>The cell at row <paramref name="r"/>, column <paramref name="c"/>, or null.</summary>
         public NSButtonCell cellAtRowColumn(int r, int c)
         {
@@ -557,12 +551,6 @@ namespace NextStep
                 setDoubleValue(d);
         }
 
-        /// <summary>The smallest value.</summary>
-        public double minValue()
-        {
-            return _bar.Minimum / multiplier;
-        }
-
         /// <summary>The largest value.</summary>
         public double maxValue()
         {
@@ -683,12 +671,6 @@ namespace NextStep
         {
             if (index >= -1 && index < _combo.Items.Count)
                 quietly(() => _combo.SelectedIndex = index);
-        }
-
-        /// <summary>The number of items.</summary>
-        public int numberOfItems()
-        {
-            return _combo.Items.Count;
         }
 
         /// <summary>The selected index.</summary>

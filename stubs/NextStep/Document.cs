@@ -35,12 +35,6 @@ namespace NextStep
                 wc.synchronizeWindowTitleWithDocumentName();
         }
 
-        /// <summary>The document type (file extension without the dot).</summary>
-        public string fileType()
-        {
-            return _fileType;
-        }
-
         /// <summary>The file name without folder and extension, else "Untitled N".</summary>
         public virtual string displayName()
         {
@@ -341,14 +335,6 @@ namespace NextStep
         public ArrayList documents()
         {
             return new ArrayList(_documents);
-        }
-
-        /// <summary>The document of the current window, or null.</summary>
-        public NSDocument currentDocument()
-        {
-            NSWindow window = NSApplication.NSApp.currentWindow;
-            NSWindowController controller = window == null ? null : window.windowController();
-            return controller == null ? null : controller.document();
         }
 
         /// <summary>Adds an open document.</summary>

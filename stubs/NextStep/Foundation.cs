@@ -27,12 +27,6 @@ namespace NextStep
             return this;
         }
 
-        /// <summary>True when this object has a public method for <paramref name="selector"/>.</summary>
-        public bool respondsToSelector(string selector)
-        {
-            return methodForSelector(this, selector) != null;
-        }
-
         /// <summary>The public method (instance or static) of <paramref name="target"/> that the selector names, or null.</summary>
         public static MethodInfo methodForSelector(object target, string selector)
         {
@@ -199,14 +193,6 @@ namespace NextStep
         {
             if (handler != null)
                 _entries.Add(new Entry { observer = observer, handler = handler, name = name, anObject = anObject });
-        }
-
-        /// <summary>Forgets every registration of <paramref name="observer"/>.</summary>
-        public void removeObserver(object observer)
-        {
-            for (int i = _entries.Count - 1; i >= 0; i--)
-                if (((Entry)_entries[i]).observer == observer)
-                    _entries.RemoveAt(i);
         }
 
         /// <summary>Posts a notification to every matching observer.</summary>

@@ -232,11 +232,5 @@ namespace NextStep
             _identifier = identifier;
             return this;
         }
-
-        /// <summary>The identifier.</summary>
-        public string itemIdentifier()
-        {
-            return _identifier;
-        }
     }
 }

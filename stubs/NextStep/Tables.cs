@@ -78,12 +78,6 @@ namespace NextStep
             reloadData();
         }
 
-        /// <summary>The columns.</summary>
-        public ArrayList tableColumns()
-        {
-            return new ArrayList(_columns);
-        }
-
         /// <summary>Sets the data source and shows its rows.</summary>
         public void setDataSource(object dataSource)
         {

@@ -222,12 +222,6 @@ namespace NextStep
             view.winControl.Location = Point.Empty;
         }
 
-        /// <summary>The document view.</summary>
-        public NSView documentView()
-        {
-            return _documentView;
-        }
-
         /// <summary>A view over the scroll panel's visible area (the panel itself).</summary>
         public NSView contentView()
         {

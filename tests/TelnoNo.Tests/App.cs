@@ -62,6 +62,16 @@ namespace TelnoNo.Tests
 			});
 		}
 
+		/// <summary>Closes every design window without saving and forgets the answers a test gave to panels and alerts.</summary>
+		public void closeDesignWindows()
+		{
+			NSPanelAnswers.alert = (m, b) => DialogResult.No;
+			ui(() => { foreach (Form child in mainForm.MdiChildren) child.Close(); });
+			NSPanelAnswers.alert = null;
+			NSPanelAnswers.savePanel = null;
+			NSPanelAnswers.openPanel = null;
+		}
+
 		/// <summary>Clicks a toolbar button as a user does (a toggle button changes state first).</summary>
 		public void clickToolbar(ToolBarButton b)
 		{

@@ -25,9 +25,7 @@ namespace TelnoNo.Tests
 
 		public void Dispose()
 		{
-			NSPanelAnswers.alert = (m, b) => DialogResult.No;
-			app.ui(() => { foreach (Form child in f.MdiChildren) child.Close(); });
-			NSPanelAnswers.alert = null;
+			app.closeDesignWindows();
 		}
 
 		/// <summary>

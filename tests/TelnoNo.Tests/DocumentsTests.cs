@@ -20,11 +20,7 @@ namespace TelnoNo.Tests
 
 		public void Dispose()
 		{
-			NSPanelAnswers.alert = (m, b) => DialogResult.No;
-			app.ui(() => { foreach (Form child in f.MdiChildren) child.Close(); });
-			NSPanelAnswers.alert = null;
-			NSPanelAnswers.savePanel = null;
-			NSPanelAnswers.openPanel = null;
+			app.closeDesignWindows();
 		}
 
 		DesignerDocumentWindowController current()
