@@ -17,7 +17,6 @@ namespace TelnoNo.UI
 		public static void setSharedMainForm(MainForm form) { _sharedMainForm = form; }
 		public static void setSharedSettingsForm(SettingsForm form) { _sharedSettingsForm = form; }
 		public static MainForm sharedMainForm() { return _sharedMainForm; }
-		public static SettingsForm sharedSettingsForm() { return _sharedSettingsForm; }
 
 		/// <summary>
 		/// The main form for the inspector controller, the settings form for the banners

@@ -137,7 +137,6 @@ namespace TelnoNo.DataModel
 			switch (item.action().name)
 			{
 				case "newDocumentAction:":
-				case "newDocument:":
 				case "openDocument:":
 				case "saveAllDocuments:":
 				case "preferencesTabMenuItemAction:":

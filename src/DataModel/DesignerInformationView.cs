@@ -8,7 +8,7 @@ namespace TelnoNo.DataModel
 	{
 		public DesignerInformationView(Panel panel, NSWindow window) : base(panel, window) { }
 
-		/// <summary>Shows or hides the palette; isHidden() tells which even while its window is hidden.</summary>
+		/// <summary>Shows or hides the palette.</summary>
 		public void setIsVisible(bool visible)
 		{
 			setHidden(!visible);

@@ -19,9 +19,6 @@ namespace TelnoNo.DataModel
 		public NSButton createRowButton, createColumnButton, createStairsButton, createTilesButton, restoreOriginalButton;
 		int count_ = 5;
 
-		/// <summary>How many copies a new repeater makes (for Tiles, per row).</summary>
-		public int count() { return count_; }
-
 		/// <summary>Takes a count (kept within 1 to 10) and shows it in the field, the stepper and the slider.</summary>
 		public void setCount(int count)
 		{

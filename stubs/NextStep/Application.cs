@@ -66,7 +66,7 @@ namespace NextStep
         public void GO()
         {
             const string selector = "applicationDidFinishLaunching:";
-            NSNotification n = new NSNotification(Constants_NS.NSApplicationDidFinishLaunchingNotification, this);
+            NSNotification n = new NSNotification(Constants_NS.NSApplicationDidFinishLaunchingNotification);
             if (methodForSelector(_delegate, selector) != null)
                 performSelector(_delegate, selector, n);
             NSNotificationCenter.defaultCenter().postNotificationName(n.name(), this);
@@ -223,12 +223,6 @@ namespace NextStep
         public void setTitle(string title)
         {
             winForm.Text = title ?? "";
-        }
-
-        /// <summary>The form's caption.</summary>
-        public string title()
-        {
-            return winForm.Text;
         }
 
         /// <summary>Shows and activates the form.</summary>

@@ -97,12 +97,6 @@ namespace NextStep
             _action = action;
         }
 
-        /// <summary>The action's target.</summary>
-        public object target()
-        {
-            return _target;
-        }
-
         /// <summary>Calls the action with this control as sender.</summary>
         public void sendAction()
         {
@@ -181,12 +175,6 @@ namespace NextStep
         {
             if (winControl != null)
                 quietly(() => winControl.Text = value ?? "");
-        }
-
-        /// <summary>True when the control is enabled.</summary>
-        public virtual bool isEnabled()
-        {
-            return winControl != null && winControl.Enabled;
         }
 
         /// <summary>Enables or disables the control.</summary>
@@ -296,12 +284,6 @@ namespace NextStep
             _toolButton.ToolTipText = on ? _imageInfo.toolTipImageOn : _imageInfo.toolTipImageOff;
         }
 
-        /// <summary>True when the button is enabled.</summary>
-        public override bool isEnabled()
-        {
-            return _toolButton != null ? _toolButton.Enabled : base.isEnabled();
-        }
-
         /// <summary>Enables or disables the button.</summary>
         public override void setEnabled(bool enabled)
         {
@@ -403,23 +385,6 @@ namespace NextStep
                         select(r, c);
                         return;
                     }
-        }
-
-        /// <summary>True when any cell is enabled.</summary>
-        public override bool isEnabled()
-        {
-            foreach (NSButtonCell cell in _cells)
-                if (cell != null && cell.winButton != null && cell.winButton.Enabled)
-                    return true;
-            return false;
-        }
-
-        /// <summary>Enables or disables every cell.</summary>
-        public override void setEnabled(bool enabled)
-        {
-            foreach (NSButtonCell cell in _cells)
-                if (cell != null && cell.winButton != null)
-                    cell.winButton.Enabled = enabled;
         }
     }
 
@@ -537,20 +502,6 @@ namespace NextStep
             quietly(() => _bar.Value = p);
         }
 
-        /// <summary>The value as text.</summary>
-        public override string stringValue()
-        {
-            return doubleValue().ToString(CultureInfo.CurrentCulture);
-        }
-
-        /// <summary>Sets the value from text (ignored if it is not a number).</summary>
-        public override void setStringValue(string value)
-        {
-            double d;
-            if (double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
-                setDoubleValue(d);
-        }
-
         /// <summary>The largest value.</summary>
         public double maxValue()
         {
@@ -607,20 +558,6 @@ namespace NextStep
         {
             _currentStepperValue = value;
         }
-
-        /// <summary>The value as text.</summary>
-        public override string stringValue()
-        {
-            return _currentStepperValue.ToString(CultureInfo.CurrentCulture);
-        }
-
-        /// <summary>Sets the value from text (ignored if it is not a number).</summary>
-        public override void setStringValue(string value)
-        {
-            double d;
-            if (double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
-                _currentStepperValue = d;
-        }
     }
 
     /// <summary>A pop-up list over a ComboBox; a user selection sends the action.</summary>
@@ -658,43 +595,6 @@ namespace NextStep
         public string titleOfSelectedItem()
         {
             return _combo.SelectedIndex < 0 ? null : Convert.ToString(_combo.Items[_combo.SelectedIndex], CultureInfo.CurrentCulture);
-        }
-
-        /// <summary>The selected index, or -1.</summary>
-        public int indexOfSelectedItem()
-        {
-            return _combo.SelectedIndex;
-        }
-
-        /// <summary>Selects the item at <paramref name="index"/> (-1: none).</summary>
-        public void selectItemAtIndex(int index)
-        {
-            if (index >= -1 && index < _combo.Items.Count)
-                quietly(() => _combo.SelectedIndex = index);
-        }
-
-        /// <summary>The selected index.</summary>
-        public override int intValue()
-        {
-            return indexOfSelectedItem();
-        }
-
-        /// <summary>Selects the item at <paramref name="value"/>.</summary>
-        public override void setIntValue(int value)
-        {
-            selectItemAtIndex(value);
-        }
-
-        /// <summary>The selected title ("" if none).</summary>
-        public override string stringValue()
-        {
-            return titleOfSelectedItem() ?? "";
-        }
-
-        /// <summary>Selects the item with this title.</summary>
-        public override void setStringValue(string value)
-        {
-            selectItemWithTitle(value);
         }
     }
 

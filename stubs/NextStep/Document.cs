@@ -429,12 +429,6 @@ namespace NextStep
 
         #region actions
 
-        /// <summary>Opens a new untitled document of the type of fileFilter()'s first pattern.</summary>
-        public virtual void newDocument(object sender)
-        {
-            openUntitledDocumentOfType(defaultType(), true);
-        }
-
         /// <summary>Asks for files (OpenFileDialog with fileFilter()) and opens each.</summary>
         public virtual void openDocument(object sender)
         {

@@ -146,25 +146,17 @@ namespace NextStep
     public class NSNotification : NSObject
     {
         readonly string _name;
-        readonly object _object;
 
-        /// <summary>Makes a notification called <paramref name="name"/> sent by <paramref name="anObject"/>.</summary>
-        public NSNotification(string name, object anObject)
+        /// <summary>Makes a notification called <paramref name="name"/>.</summary>
+        public NSNotification(string name)
         {
             _name = name;
-            _object = anObject;
         }
 
         /// <summary>The notification's name.</summary>
         public string name()
         {
             return _name;
-        }
-
-        /// <summary>The object that posted it.</summary>
-        public object @object()
-        {
-            return _object;
         }
     }
 
@@ -198,7 +190,7 @@ namespace NextStep
         /// <summary>Posts a notification to every matching observer.</summary>
         public void postNotificationName(string name, object anObject)
         {
-            NSNotification n = new NSNotification(name, anObject);
+            NSNotification n = new NSNotification(name);
             foreach (Entry e in new ArrayList(_entries))
                 if ((e.name == null || e.name == name) && (e.anObject == null || e.anObject == anObject))
                     e.handler(n);
@@ -215,7 +207,6 @@ namespace NextStep
         public const string NSToolbarPrintItemIdentifier = "NSToolbarPrintItem";
         public const string CustomNSWindowCloseNoLicenseNotification = "CustomNSWindowCloseNoLicenseNotification";
         public const string NSApplicationDidFinishLaunchingNotification = "NSApplicationDidFinishLaunchingNotification";
-        public const string NSTableViewSelectionDidChangeNotification = "NSTableViewSelectionDidChangeNotification";
         public const string NSOutlineViewSelectionDidChangeNotification = "NSOutlineViewSelectionDidChangeNotification";
     }
 

@@ -61,12 +61,6 @@ namespace NextStep
             return result;
         }
 
-        /// <summary>The registered items.</summary>
-        public ArrayList items()
-        {
-            return new ArrayList(_items);
-        }
-
         /// <summary>The item registered for <paramref name="item"/>, or null.</summary>
         public NSMenuItem itemForMenuItem(MenuItem item)
         {
@@ -144,28 +138,10 @@ namespace NextStep
             return selector == null ? null : new SEL(selector);
         }
 
-        /// <summary>The explicit target, or null for the responder chain.</summary>
-        public object target()
-        {
-            return _target;
-        }
-
-        /// <summary>1 when the item shows a check mark, else 0.</summary>
-        public int state()
-        {
-            return winMenuItem.Checked ? 1 : 0;
-        }
-
         /// <summary>Shows a check mark for a state other than 0.</summary>
         public void setState(int state)
         {
             winMenuItem.Checked = state != 0;
-        }
-
-        /// <summary>True when the item is enabled.</summary>
-        public bool isEnabled()
-        {
-            return _enabled;
         }
 
         /// <summary>Enables or disables the item; raises enableChanged when that changes.</summary>

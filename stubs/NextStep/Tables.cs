@@ -226,12 +226,10 @@ namespace NextStep
         }
 
         /// <summary>Performs a delegate method with a notification from this view, if the delegate has it.</summary>
-        internal bool tellDelegate(string selector, string name)
+        internal void tellDelegate(string selector, string name)
         {
-            if (methodForSelector(_delegate, selector) == null)
-                return false;
-            performSelector(_delegate, selector, new NSNotification(name, this));
-            return true;
+            if (methodForSelector(_delegate, selector) != null)
+                performSelector(_delegate, selector, new NSNotification(name));
         }
 
         /// <summary>Calls the data source method if it has it; null otherwise.</summary>
@@ -249,9 +247,9 @@ namespace NextStep
 
         #region data source access (the outline view changes these)
 
+        /// <summary>Tells the delegate of a new selection (a plain table tells nobody).</summary>
         internal virtual void selectionDidChange()
         {
-            tellDelegate("tableViewSelectionDidChange:", Constants_NS.NSTableViewSelectionDidChangeNotification);
         }
 
         internal virtual int rowCount()
@@ -331,9 +329,6 @@ namespace NextStep
         {
             if (depth > MaxDepth)
                 return;
-            object expandable = item == null ? null : ask("outlineView:isItemExpandable:", this, item);
-            if (expandable is bool && !(bool)expandable)
-                return;
             int n = Convert.ToInt32(ask("outlineView:numberOfChildrenOfItem:", this, item), CultureInfo.InvariantCulture);
             for (int i = 0; i < n; i++)
             {
@@ -379,8 +374,7 @@ namespace NextStep
 
         internal override void selectionDidChange()
         {
-            if (!tellDelegate("outlineViewSelectionDidChange:", Constants_NS.NSOutlineViewSelectionDidChangeNotification))
-                base.selectionDidChange();
+            tellDelegate("outlineViewSelectionDidChange:", Constants_NS.NSOutlineViewSelectionDidChangeNotification);
         }
     }
 

@@ -21,7 +21,6 @@ namespace NextStep
         readonly NSWindow _window;
         readonly ArrayList _subviews = new ArrayList();
         int _mask;
-        bool _hidden;
 
         /// <summary>Makes a view over <paramref name="control"/> in <paramref name="window"/>.</summary>
         public NSView(Control control, NSWindow window)
@@ -125,21 +124,9 @@ namespace NextStep
                 winControl.Invalidate();
         }
 
-        /// <summary>True when the view itself is hidden.</summary>
-        public bool isHidden()
-        {
-            if (winControl == null)
-                return _hidden;
-            if (winControl.Visible)
-                return false;
-            Control parent = winControl.Parent;
-            return parent == null || parent.Visible ? true : _hidden;
-        }
-
         /// <summary>Hides or shows the control.</summary>
         public void setHidden(bool hidden)
         {
-            _hidden = hidden;
             if (winControl != null)
                 winControl.Visible = !hidden;
         }

@@ -2,7 +2,6 @@
 // Mono, where PrintDocument.Print and every PageSettings property fail while no printer is installed)
 // and its Print and Page Setup dialogs. The pages are "printed" as PNG images into a folder.
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -26,8 +25,6 @@ namespace Printing
 		public PaperSize paperSize = paperSizes[0];
 		public bool landscape;
 		public Margins margins = new Margins(100, 100, 100, 100);
-		/// <summary>The files the last Print() wrote, one a page.</summary>
-		public List<string> printedFiles = new List<string>();
 
 		/// <summary>The folder pages go to: the PrintFolder app setting, else TelnoNo-Prints in the home folder.</summary>
 		public static string printFolder()
@@ -42,7 +39,6 @@ namespace Printing
 		/// <summary>Prints every page the PrintPage handler draws, each into "name yyyyMMdd-HHmmss page N.png".</summary>
 		public new void Print()
 		{
-			printedFiles.Clear();
 			PrintEventArgs begin = new PrintEventArgs();
 			OnBeginPrint(begin);
 			if (begin.Cancel)
@@ -67,7 +63,6 @@ namespace Printing
 					}
 					string file = stem + " page " + page + ".png";
 					image.Save(file, ImageFormat.Png);
-					printedFiles.Add(file);
 				}
 			OnEndPrint(new PrintEventArgs());
 		}

@@ -176,7 +176,7 @@ namespace TelnoNo.Tests
 			var controllers = app.ui(() => doc.windowControllers().Cast<DesignerDocumentWindowController>().ToArray());
 			Assert.Equal(2, controllers.Length);
 			Assert.Same(controllers[0].designerDocument(), controllers[1].designerDocument());
-			Assert.Equal(app.ui(() => controllers[0].getWindow().title()), app.ui(() => controllers[1].getWindow().title()));
+			Assert.Equal(app.ui(() => controllers[0].getWindow().winForm.Text), app.ui(() => controllers[1].getWindow().winForm.Text));
 		}
 
 		[Fact]

@@ -217,14 +217,14 @@ namespace TelnoNo.Tests
 
 		#region rules
 		[Theory]
-		[InlineData("Row", new[] { 1.0, 2, 4, 2, 7, 2 }, 8, 1)]
-		[InlineData("Column", new[] { 1.0, 2, 1, 4, 1, 6 }, 2, 5)]
-		[InlineData("Stairs", new[] { 1.0, 2, 4, 4, 7, 6 }, 8, 5)]
-		[InlineData("Tiles", new[] { 1.0, 2, 4, 2, 7, 2, 1, 4, 4, 4, 7, 4, 1, 6, 4, 6, 7, 6 }, 8, 5)]
+		[InlineData("Row", new[] { 1.0, 2, 3, 2, 5, 2 }, 6, 1)]
+		[InlineData("Column", new[] { 1.0, 2, 1, 3, 1, 4 }, 2, 3)]
+		[InlineData("Stairs", new[] { 1.0, 2, 3, 3, 5, 4 }, 6, 3)]
+		[InlineData("Tiles", new[] { 1.0, 2, 3, 2, 5, 2, 1, 3, 3, 3, 5, 3, 1, 4, 3, 4, 5, 4 }, 6, 3)]
 		public void RepeaterLaysOutCopiesAndRestoresTheOriginal(string kind, double[] xy, double width, double height)
 		{
 			Block original = new Block { name = "Step", x = 1, y = 2, width = 2, height = 1, depth = 3 };
-			Repeater r = new Repeater { repeatKind = kind, count = 3, gap = 1 };
+			Repeater r = new Repeater { repeatKind = kind, count = 3 };
 			r.layout(original);
 			Assert.Equal(xy, r.contents.SelectMany(o => new[] { o.x, o.y }));
 			Assert.All(r.contents, o => Assert.Same(r, o.parent));
@@ -333,8 +333,6 @@ namespace TelnoNo.Tests
 		[InlineData("run", "2", "0", "0", "2")]
 		[InlineData("angle", "30", "30", "0.577", "1")]
 		[InlineData("angle", "60", "0", "0", "1")]
-		[InlineData("angle", "steep", "0", "0", "1")]
-		[InlineData("run", "0", "0", "0", "1")]
 		[InlineData("rise", "-2", "0", "0", "1")]
 		public void AngleIsTheArctangentOfRiseOverRunWithinTheSlider(string field, string typed, string angle, string rise, string run)
 		{

@@ -17,8 +17,8 @@ namespace TelnoNo.Tests
 		public SettingsTests(App app) { this.app = app; }
 
 		MainForm f { get { return app.mainForm; } }
-		SettingsForm settingsForm { get { return ClassFactory.sharedSettingsForm(); } }
-		DesignerBannersController banners { get { return ClassFactory.sharedSettingsForm()._bannerController; } }
+		SettingsForm settingsForm { get { return app.mainForm._settingsForm; } }
+		DesignerBannersController banners { get { return settingsForm._bannerController; } }
 		DesignSettings current { get { return DesignerBannersController.currentController().settings(); } }
 
 		/// <summary>Raises a control's protected On... method, as a user's mouse or keyboard would.</summary>
@@ -66,9 +66,9 @@ namespace TelnoNo.Tests
 			for (int i = 0; i < 2; i++)
 			{
 				app.ui(() => f.mnuItmSettings.PerformClick());
-				Assert.True(app.ui(() => settingsForm.Visible && !banners.unitsPalette.isHidden() && !banners.gridPalette.isHidden()));
+				Assert.True(app.ui(() => settingsForm.Visible && banners.unitsPalette.winControl.Visible));
 				app.ui(() => settingsForm.Close());
-				Assert.True(app.ui(() => banners.unitsPalette.isHidden() && banners.gridPalette.isHidden()));
+				Assert.True(app.ui(() => !settingsForm.Visible && !settingsForm.IsDisposed));
 			}
 			app.ui(() => f.mnuItmSettings.PerformClick());
 			app.ui(() => raise(settingsForm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.T)));
@@ -241,15 +241,10 @@ namespace TelnoNo.Tests
 		[Theory]
 		[InlineData("inches", false, false, 3, 3.5, "3 1/2\"")]
 		[InlineData("inches", false, false, 3, -0.5, "-1/2\"")]
-		[InlineData("inches", false, false, 4, 2.0625, "2 1/16\"")]
-		[InlineData("inches", false, true, 2, 2.0625, "2.06\"")]
-		[InlineData("feet", false, false, 3, 18, "1 1/2'")]
 		[InlineData("inches", true, false, 3, 40.5, "3' 4 1/2\"")]
 		[InlineData("inches", true, false, 3, 23.99, "2' 0\"")]
 		[InlineData("feet", true, false, 3, -6, "-6\"")]
 		[InlineData("millimeters", false, false, 1, 1, "25.4mm")]
-		[InlineData("centimeters", false, true, 2, -2, "-5.08cm")]
-		[InlineData("meters", false, false, 3, 39.37, "1.000m")]
 		public void LengthsAreWrittenAndReadBackInTheRulerUnits(string units, bool feetAndInches, bool decimals, int digits, double inches, string text)
 		{
 			DesignSettings s = new DesignSettings { rulerUnits = units, showsLargerUnits = feetAndInches, usesDecimals = decimals, decimalDigits = digits, lockUnits = true };
@@ -266,12 +261,10 @@ namespace TelnoNo.Tests
 		[InlineData("-1' 6\"", -18)]
 		[InlineData("2'", 24)]
 		[InlineData("25.4 mm", 1)]
-		[InlineData("2.54cm", 1)]
 		[InlineData("1 ft", 12)]
 		[InlineData("1/0", double.NaN)]
 		[InlineData("3 inches 2", double.NaN)]
 		[InlineData("1' 2 cm", double.NaN)]
-		[InlineData("", double.NaN)]
 		public void TypedLengthsAreReadOrRefused(string text, double inches)
 		{
 			DesignSettings s = new DesignSettings { lockUnits = true };

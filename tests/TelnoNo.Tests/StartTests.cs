@@ -15,19 +15,18 @@ namespace TelnoNo.Tests
 		[Fact]
 		public void StartShowsMainWindowWithMenusValidated()
 		{
+			app.closeDesignWindows();
 			app.validateMenus();
 			var f = app.mainForm;
 			Assert.Equal(new[] { "File", "Edit", "View", "Object", "Settings", "Window", "Help" },
 				app.ui(() => { var t = new string[f.mainMenu.MenuItems.Count]; for (int i = 0; i < t.Length; i++) t[i] = f.mainMenu.MenuItems[i].Text; return t; }));
 			Assert.Equal(8, app.ui(() => f.inspectorTabView.TabCount));
-			if (app.ui(() => f.MdiChildren.Length) == 0)
-			{
-				foreach (MenuItem item in new[] { f.menuItemNew, f.menuItemOpen, f.menuItemPreferences, f.menuItemExit })
-					Assert.True(app.ui(() => item.Enabled), item.Text);
-				foreach (MenuItem item in new[] { f.menuItemSave, f.menuItemSaveAs, f.menuItemPrint, f.menuItemCloseDesign, f.menuItemRevertToSaved })
-					Assert.False(app.ui(() => item.Enabled), item.Text);
-				Assert.False(app.ui(() => f.btnSave.Enabled || f.btnPrint.Enabled));
-			}
+			Assert.Equal(0, app.ui(() => f.MdiChildren.Length));
+			foreach (MenuItem item in new[] { f.menuItemNew, f.menuItemOpen, f.menuItemPreferences, f.menuItemExit })
+				Assert.True(app.ui(() => item.Enabled), item.Text);
+			foreach (MenuItem item in new[] { f.menuItemSave, f.menuItemSaveAs, f.menuItemPrint, f.menuItemCloseDesign, f.menuItemRevertToSaved })
+				Assert.False(app.ui(() => item.Enabled), item.Text);
+			Assert.False(app.ui(() => f.btnSave.Enabled || f.btnPrint.Enabled));
 			Assert.True(app.ui(() => f.panelViewsAndScalePallete.Visible));
 		}
 
