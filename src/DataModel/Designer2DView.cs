@@ -123,13 +123,13 @@ namespace TelnoNo.DataModel
 			DesignSettings s = data.settings;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			g.Clear(Color.White);
-			if (s.showsPrintArea)
-				drawPrintArea(g, size, s);
 			double unit = DesignerUnits.inchesPerUnit(s.rulerUnits);
 			if (s.showsFineGrid)
 				drawGrid(g, size, s, unit / Math.Max(1, s.fineGridLinesPerUnit), Color.FromArgb(230, 236, 245));
 			if (s.showsCoarseGrid)
 				drawGrid(g, size, s, unit * s.unitsPerCoarseGridLine, Color.FromArgb(176, 192, 216));
+			if (s.showsPrintArea)
+				drawPrintArea(g, size, s);
 			if (s.showsOrigin)
 			{
 				PointF o = toPixel(s, size.Height, 0, 0);

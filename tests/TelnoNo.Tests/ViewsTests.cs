@@ -86,6 +86,9 @@ namespace TelnoNo.Tests
 				Assert.True(origin.R - origin.G > 60, origin.ToString());
 				app.ui(() => { s.showsOrigin = false; s.showsCoarseGrid = false; c.designerDocument().settingsChanged(); });
 				Assert.Equal(Color.White.ToArgb(), paint(c.twoDView_).GetPixel(30, 2).ToArgb());
+				app.ui(() => { s.scale = 1; s.originX = s.originY = 40; s.showsFineGrid = s.showsPrintArea = true; c.designerDocument().settingsChanged(); });
+				Bitmap margins = paint(c.twoDView_);
+				Assert.Equal(Color.DimGray.ToArgb(), margins.GetPixel(4, margins.Height - 49).ToArgb());
 			});
 		}
 
