@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using NextStep;
 using TelnoNo.DesIntObjModel.ObjectModel;
 
@@ -17,6 +18,8 @@ namespace TelnoNo.DataModel
 		/// <summary>
 		/// Puts the 2D and cutting diagram plug-in views into the 2D tab's containing view and the
 		/// 3D plug-in view into the 3D one, each filling it, and shows the one the settings ask for.
+		/// The drawing views fill their scroll views by docking, as the window's size changes:
+		/// anchored inside a scrolling panel, they would grow by a scrollbar's width and keep it.
 		/// </summary>
 		public override void windowDidLoad()
 		{
@@ -28,7 +31,7 @@ namespace TelnoNo.DataModel
 			twoDContainingView.HandleResizeEvent();
 			threeDContainingView.HandleResizeEvent();
 			foreach (NSView v in new NSView[] { twoDView_, threeDView_, twoDCuttingDiagram })
-				v.HandleResizeEvent();
+				v.winControl.Dock = DockStyle.Fill;
 			showCuttingDiagram();
 		}
 

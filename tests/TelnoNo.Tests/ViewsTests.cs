@@ -188,9 +188,11 @@ namespace TelnoNo.Tests
 		{
 			withTable((c, b) =>
 			{
+				app.ui(() => c.window().winForm.Size = new Size(500, 400));
 				app.clickToolbar(app.mainForm.fitDesignInWindowButton);
 				DesignSettings s = app.ui(() => c.settings());
 				Size size = app.ui(() => c.viewSize());
+				Assert.Equal(app.ui(() => c.twoDView_.scrollView.winControl.ClientSize), size);
 				PointF a = Designer2DView.toPixel(s, size.Height, 0, 0), z = Designer2DView.toPixel(s, size.Height, 48, 24);
 				Assert.Equal(1, Math.Max((z.X - a.X) / (size.Width - 2 * WC.FitMargin), (a.Y - z.Y) / (size.Height - 2 * WC.FitMargin)), 3);
 				Assert.Equal(new[] { size.Width / 2.0, size.Height / 2.0 }, new double[] { (a.X + z.X) / 2, (a.Y + z.Y) / 2 }, new Tolerance());
