@@ -21,6 +21,9 @@ namespace TelnoNo.DataModel
 				_preferencesController = new NSWindowController();
 			PreferencesForm form = (PreferencesForm)_preferencesController.window().winForm;
 			string title = ((NSMenuItem)sender).title();
+			// The form's handles go when it closes; a tab selected without them would leave the
+			// page shown last on top of the chosen one, so the tab control gets its handle first.
+			IntPtr tabs = form.tabPreferences.Handle;
 			foreach (TabPage page in form.tabPreferences.TabPages)
 				if (title.Equals(page.Tag))
 					form.tabPreferences.SelectedTab = page;

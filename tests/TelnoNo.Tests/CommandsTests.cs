@@ -87,7 +87,7 @@ namespace TelnoNo.Tests
 				string selected = null;
 				Assert.True(whileShown("Preferences", () => app.click(item.Item1), w =>
 				{
-					selected = ((PreferencesForm)w).tabPreferences.SelectedTab.Name;
+					selected = string.Join(" ", ((PreferencesForm)w).tabPreferences.TabPages.Cast<TabPage>().Where(p => p.Visible).Select(p => p.Name));
 					w.Close();
 				}));
 				Assert.Equal(item.Item2, selected);
