@@ -34,7 +34,7 @@ namespace TelnoNo.DataModel
 		public void saveAsStationeryAction(object sender)
 		{
 			DesignerDocument doc = DesignerBannersController.currentController().designerDocument();
-			doc.writeToFile(Path.Combine(supportFolder("Templates"), doc.displayName() + ".tno"), DesignFileType);
+			doc.write(Path.Combine(supportFolder("Templates"), doc.displayName() + ".tno"), DesignFileType);
 		}
 		#endregion
 

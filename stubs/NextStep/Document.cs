@@ -128,7 +128,8 @@ namespace NextStep
             return false;
         }
 
-        bool write(string file, string type)
+        /// <summary>Writes the document to <paramref name="file"/>; on failure says that it could not be saved and returns false.</summary>
+        public bool write(string file, string type)
         {
             string error = null;
             bool ok;

@@ -104,6 +104,13 @@ namespace TelnoNo.Tests
 			using (FileStream stream = File.OpenRead(file))
 				Assert.Equal("shelf", DesignerDocumentData.read(stream).objects.Single().name);
 			Assert.Null(app.ui(() => doc.fileName()));
+			File.Delete(file);
+			Directory.CreateDirectory(file);
+			string message = null;
+			NSPanelAnswers.alert = (m, b) => { message = m; return DialogResult.OK; };
+			app.click(f.menuItemSaveAsTemplate);
+			Directory.Delete(file);
+			Assert.StartsWith("The document \"" + name + "\" could not be saved", message);
 		}
 
 		[Fact]
