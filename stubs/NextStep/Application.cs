@@ -219,10 +219,17 @@ namespace NextStep
             return _contentView ?? (_contentView = new NSView(winForm, this));
         }
 
-        /// <summary>Sets the form's caption.</summary>
+        /// <summary>Sets the form's caption, redrawn at once.</summary>
         public void setTitle(string title)
         {
             winForm.Text = title ?? "";
+            if (!winForm.IsMdiChild)
+                return;
+            // Mono draws an MDI child's caption itself and redraws it only when the frame changes
+            // or the window is deactivated; hiding and showing the caption's icon redraws it.
+            bool icon = winForm.ShowIcon;
+            winForm.ShowIcon = !icon;
+            winForm.ShowIcon = icon;
         }
 
         /// <summary>The form's caption.</summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -42,6 +44,24 @@ namespace TelnoNo.Tests
 
 		static string temp(string name) { return Path.Combine(App.home, name); }
 
+		/// <summary>The active window's caption as the screen shows it (a PNG in base 64).</summary>
+		string caption()
+		{
+			return app.ui(() =>
+			{
+				Form w = f.ActiveMdiChild;
+				Point top = w.Parent.PointToScreen(w.Location), client = w.PointToScreen(Point.Empty);
+				using (Bitmap b = new Bitmap(w.Width, client.Y - top.Y))
+				using (Graphics g = Graphics.FromImage(b))
+				using (MemoryStream s = new MemoryStream())
+				{
+					g.CopyFromScreen(top, Point.Empty, b.Size);
+					b.Save(s, ImageFormat.Png);
+					return Convert.ToBase64String(s.ToArray());
+				}
+			});
+		}
+
 		[Fact]
 		public void NewOpensAnUntitledWindowWithItsTabs()
 		{
@@ -65,8 +85,10 @@ namespace TelnoNo.Tests
 			DesignerDocument doc = newDesign();
 			string file = temp("table.tno");
 			NSPanelAnswers.savePanel = suggested => file;
+			string untitled = caption();
 			app.clickToolbar(f.btnSave);
 			Assert.Equal("table", app.ui(() => f.ActiveMdiChild.Text));
+			Assert.NotEqual(untitled, caption());
 			Assert.False(app.ui(() => doc.isDocumentEdited()));
 			app.click(f.menuItemCloseDesign);
 			Assert.Empty(app.ui(() => f.MdiChildren));
