@@ -86,7 +86,7 @@ namespace TelnoNo.Tests
 				string selected = null;
 				Assert.True(whileShown("Preferences", () => app.click(item.Item1), w =>
 				{
-					selected = ((PreferencesForm)w).tabPreferences.SelectedTab.Name;
+					selected = string.Join(" ", ((PreferencesForm)w).tabPreferences.TabPages.Cast<TabPage>().Where(p => p.Visible).Select(p => p.Name));
 					w.Close();
 				}));
 				Assert.Equal(item.Item2, selected);
@@ -103,6 +103,13 @@ namespace TelnoNo.Tests
 			using (FileStream stream = File.OpenRead(file))
 				Assert.Equal("shelf", DesignerDocumentData.read(stream).objects.Single().name);
 			Assert.Null(app.ui(() => doc.fileName()));
+			File.Delete(file);
+			Directory.CreateDirectory(file);
+			string message = null;
+			NSPanelAnswers.alert = (m, b) => { message = m; return DialogResult.OK; };
+			app.click(f.menuItemSaveAsTemplate);
+			Directory.Delete(file);
+			Assert.StartsWith("The document \"" + name + "\" could not be saved", message);
 		}
 
 		[Fact]

@@ -86,6 +86,9 @@ namespace TelnoNo.Tests
 				Assert.True(origin.R - origin.G > 60, origin.ToString());
 				app.ui(() => { s.showsOrigin = false; s.showsCoarseGrid = false; c.designerDocument().settingsChanged(); });
 				Assert.Equal(Color.White.ToArgb(), paint(c.twoDView_).GetPixel(30, 2).ToArgb());
+				app.ui(() => { s.scale = 1; s.originX = s.originY = 40; s.showsFineGrid = s.showsPrintArea = true; c.designerDocument().settingsChanged(); });
+				Bitmap margins = paint(c.twoDView_);
+				Assert.Equal(Color.DimGray.ToArgb(), margins.GetPixel(4, margins.Height - 49).ToArgb());
 			});
 		}
 
@@ -185,9 +188,11 @@ namespace TelnoNo.Tests
 		{
 			withTable((c, b) =>
 			{
+				app.ui(() => c.window().winForm.Size = new Size(500, 400));
 				app.clickToolbar(app.mainForm.fitDesignInWindowButton);
 				DesignSettings s = app.ui(() => c.settings());
 				Size size = app.ui(() => c.viewSize());
+				Assert.Equal(app.ui(() => c.twoDView_.scrollView.winControl.ClientSize), size);
 				PointF a = Designer2DView.toPixel(s, size.Height, 0, 0), z = Designer2DView.toPixel(s, size.Height, 48, 24);
 				Assert.Equal(1, Math.Max((z.X - a.X) / (size.Width - 2 * WC.FitMargin), (a.Y - z.Y) / (size.Height - 2 * WC.FitMargin)), 3);
 				Assert.Equal(new[] { size.Width / 2.0, size.Height / 2.0 }, new double[] { (a.X + z.X) / 2, (a.Y + z.Y) / 2 }, new Tolerance());
