@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using NextStep;
 using TelnoNo.DataModel;
@@ -29,19 +28,10 @@ namespace TelnoNo.UI
 			_inspectorController.ungroupCheckbox = (NSButton)new NSButton(ungroupCheckbox, window).init();
 			_inspectorController.ungroupCheckbox.setTargetAndAction(_applicationController,
 				new IBActionEvent(_applicationController.ungroupObjectsAction));
-			EventHandler follow = delegate
+			MdiChildActivate += delegate
 			{
 				if (IsHandleCreated)
 					BeginInvoke((MethodInvoker)delegate { DesignerInspectorController.selectionChanged(DesignerBannersController.currentController()); });
-			};
-			MdiChildActivate += delegate(object sender, EventArgs e)
-			{
-				follow(sender, e);
-				if (ActiveMdiChild != null)
-				{
-					ActiveMdiChild.Disposed -= follow;
-					ActiveMdiChild.Disposed += follow;
-				}
 			};
 			DesignerInspectorController.selectionChanged(null);
 		}

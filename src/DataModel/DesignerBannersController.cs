@@ -60,13 +60,16 @@ namespace TelnoNo.DataModel
 		/// <summary>The palettes show the settings of each design window that becomes current.</summary>
 		public override void windowDidLoad()
 		{
-			NSApplication.NSApp.mainForm().MdiChildActivate += delegate
-			{
-				updateScalePalette();
-				updateViewsPalette();
-				updateGridPalette();
-				updateUnitsPalette();
-			};
+			NSApplication.NSApp.mainForm().MdiChildActivate += delegate { updatePalettes(); };
+		}
+
+		/// <summary>Every palette shows the current design window's settings (or the palettes' own while none is open).</summary>
+		public void updatePalettes()
+		{
+			updateScalePalette();
+			updateViewsPalette();
+			updateGridPalette();
+			updateUnitsPalette();
 		}
 
 		static int state(bool on) { return on ? 1 : 0; }

@@ -33,7 +33,7 @@ namespace TelnoNo.DataModel
 		/// <summary>The settings of the design shown in this window.</summary>
 		public DesignSettings settings() { return designerDocument().documentData().settings; }
 
-		/// <summary>Shows the design again: the views, the materials list, the details and the inspector.</summary>
+		/// <summary>Shows the design again: the views, the materials list, the details, the inspector and, in the current window, the palettes.</summary>
 		public void refresh()
 		{
 			selection.RemoveAll(o => !designerDocument().documentData().allObjects().Contains(o));
@@ -48,6 +48,8 @@ namespace TelnoNo.DataModel
 				objectHierarchyController_.reloadData();
 			synchronizeWindowTitleWithDocumentName();
 			DesignerInspectorController.selectionChanged(this);
+			if (this == DesignerBannersController.currentController())
+				((DesignerApplicationController)NSDocumentController.sharedDocumentController()).bannersController.updatePalettes();
 		}
 
 		/// <summary>Selects the given objects in this window.</summary>

@@ -192,7 +192,18 @@ namespace NextStep
                 form.FormClosing += formClosing;
                 form.FormClosed += formClosed;
                 form.Disposed += formDisposed;
+                form.Activated += mdiChildActivated;
             }
+        }
+
+        /// <summary>
+        /// Raises the main form's MdiChildActivate when this MDI child becomes active or closes,
+        /// which Mono leaves out for a click into an earlier child and for a child's closing.
+        /// </summary>
+        void mdiChildActivated(object sender, EventArgs e)
+        {
+            if (winForm.IsMdiChild)
+                typeof(Form).GetMethod("OnMdiChildActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(winForm.MdiParent, new object[] { EventArgs.Empty });
         }
 
         /// <summary>The window registered for <paramref name="f"/>, or null.</summary>
@@ -297,6 +308,7 @@ namespace NextStep
         void formClosed(object sender, FormClosedEventArgs e)
         {
             windowClosed();
+            mdiChildActivated(sender, e);
         }
 
         /// <summary>The controller leaves its document; a document without windows closes.</summary>

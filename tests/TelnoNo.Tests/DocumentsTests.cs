@@ -143,13 +143,14 @@ namespace TelnoNo.Tests
 			app.validateMenus();
 			Assert.False(app.ui(() => f.menuItemRevertToSaved.Enabled));
 			app.ui(() => doc.change(() => doc.documentData().objects.Clear()));
+			app.ui(() => f.GoFastRdBtn.PerformClick());
 			Assert.Equal("revert *", app.ui(() => f.ActiveMdiChild.Text));
 			app.validateMenus();
 			Assert.True(app.ui(() => f.menuItemRevertToSaved.Enabled));
 			NSPanelAnswers.alert = (m, b) => DialogResult.OK;
 			app.click(f.menuItemRevertToSaved);
 			Assert.Equal(2, current().designerDocument().documentData().objects.Count);
-			Assert.False(app.ui(() => doc.isDocumentEdited()));
+			Assert.False(app.ui(() => doc.isDocumentEdited() || f.GoFastRdBtn.Checked));
 		}
 
 		[Fact]

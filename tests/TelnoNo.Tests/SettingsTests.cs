@@ -229,12 +229,16 @@ namespace TelnoNo.Tests
 				Assert.False(f.showsFineGridCheckbox.Checked);
 				Assert.Equal(new DesignSettings().fineGridLinesPerUnit, settingsForm.fineGridLinesPerUnitSlider.Value);
 				Assert.Equal("Inches", settingsForm.rulerMeasurementUnitsCmbBx.Text);
-				first.window().makeKeyAndOrderFront(null);
+				// A click on the first window's caption, as Mono hands it on (WM_NCLBUTTONDOWN, HTCAPTION).
+				Form w = first.window().winForm;
+				typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { Message.Create(w.Handle, 0xA1, (IntPtr)2, IntPtr.Zero) });
 				Assert.Same(first, DesignerBannersController.currentController());
-				Assert.True(f.showsFineGridCheckbox.Checked);
+				Assert.True(f.showsFineGridCheckbox.Checked && f.menuItemPrecisionGrid.Checked);
 				Assert.Equal("3", settingsForm.fineGridLinesPerUnitTextField.Text);
 				Assert.Equal("Picas", settingsForm.rulerMeasurementUnitsCmbBx.Text);
 				second.window().close();
+				first.window().close();
+				Assert.False(f.showsFineGridCheckbox.Checked || f.orientationsView.Visible);
 			});
 		}
 
