@@ -92,11 +92,11 @@ namespace TelnoNo.DataModel
 		static string unitNamed(string title) { return DesignerUnits.names[Math.Max(0, Array.IndexOf(DesignerUnits.names, (title ?? "").ToLowerInvariant()))]; }
 
 		#region palettes
-		/// <summary>Shows the view toggles, orientation, transparency, fisheye, performance and snaps.</summary>
+		/// <summary>Shows the view toggles, orientation (whose buttons give way to the kerf slider in cutting diagram mode), transparency, fisheye, performance and snaps.</summary>
 		public void updateViewsPalette()
 		{
 			DesignSettings s = settings();
-			orientationsView.setIsVisible(currentController() != null);
+			orientationsView.setIsVisible(currentController() != null && !s.showsCuttingDiagram);
 			showsCoarseGridCheckbox.setState(state(s.showsCoarseGrid));
 			showsFineGridCheckbox.setState(state(s.showsFineGrid));
 			showsOriginCheckbox.setState(state(s.showsOrigin));

@@ -150,13 +150,13 @@ namespace TelnoNo.Tests
 			withTable((c, b) =>
 			{
 				app.clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
-				Assert.True(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible && !c.twoDPluginView.winControl.Visible && app.mainForm.KerfSliderPanel.Visible));
+				Assert.True(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible && !c.twoDPluginView.winControl.Visible && app.mainForm.KerfSliderPanel.Visible && !app.mainForm.orientationsView.Visible));
 				Assert.Equal("Cutting Diagram Mode On", app.ui(() => app.mainForm.showsCuttingDiagramCheckbox.ToolTipText));
 				app.ui(() => { b.sawKerfSlider.setDoubleValue(4500); b.sawKerfSlider.sendAction(); });
 				Assert.Equal(1 / 16.0, app.ui(() => c.settings().sawKerf));
 				Assert.Equal("1/16\"", app.ui(() => app.mainForm.sawKerfTextField.Text));
 				app.clickToolbar(app.mainForm.showsCuttingDiagramCheckbox);
-				Assert.False(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible || app.mainForm.KerfSliderPanel.Visible));
+				Assert.False(app.ui(() => c.twoDCuttingDiagramPluginView.winControl.Visible || app.mainForm.KerfSliderPanel.Visible || !app.mainForm.orientationsView.Visible));
 			});
 		}
 
