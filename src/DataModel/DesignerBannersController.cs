@@ -291,12 +291,15 @@ namespace TelnoNo.DataModel
 
 		/// <summary>
 		/// The units slider (miles at its left end, microns at its right) picks the ruler units
-		/// from DesignerUnits.names; the popups offer that unit's group.
+		/// from DesignerUnits.names, the nearest mark; a step half-way between two marks (a click on
+		/// the track, PageUp, PageDown) goes on to the next unit. The popups offer that unit's group.
 		/// </summary>
 		public void unitsSliderChanged()
 		{
 			int last = DesignerUnits.names.Length - 1;
-			string unit = DesignerUnits.names[(int)Math.Round((1 - superZoomSlider.doubleValue()) * last)];
+			double at = (1 - superZoomSlider.doubleValue()) * last;
+			// 0.001, a tenth of a slider position, settles only a tie: away from the current unit.
+			string unit = DesignerUnits.names[(int)Math.Round(at + 0.001 * Math.Sign(at - Array.IndexOf(DesignerUnits.names, settings().rulerUnits)))];
 			changeSettings(s => setRulerUnits(s, unit));
 			updateUnitsPalette();
 			updateGridPalette();

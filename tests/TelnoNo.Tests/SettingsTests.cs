@@ -136,6 +136,11 @@ namespace TelnoNo.Tests
 				Assert.Equal("Millimeters", settingsForm.calculatorMeasurementCmbBx.Text);
 				scroll(settingsForm.superZoomSlider, 400);
 				Assert.Equal("feet", current.rulerUnits);
+				// A track click or PageUp/PageDown steps by 50, half-way to the next mark: each way from feet, then back from yards.
+				scroll(f._settingsForm.superZoomSlider, 350);
+				Assert.Equal("yards", current.rulerUnits);
+				scroll(f._settingsForm.superZoomSlider, 350);
+				Assert.Equal("feet", current.rulerUnits);
 				Assert.True(settingsForm.AmericanUnitsChkBx.Checked);
 				Assert.Equal("Feet", settingsForm.rulerMeasurementUnitsCmbBx.Text);
 				Assert.Equal("1 1/2'", DesignerUnits.format(18, current));
