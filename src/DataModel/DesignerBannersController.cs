@@ -60,13 +60,16 @@ namespace TelnoNo.DataModel
 		/// <summary>The palettes show the settings of each design window that becomes current.</summary>
 		public override void windowDidLoad()
 		{
-			NSApplication.NSApp.mainForm().MdiChildActivate += delegate
-			{
-				updateScalePalette();
-				updateViewsPalette();
-				updateGridPalette();
-				updateUnitsPalette();
-			};
+			NSApplication.NSApp.mainForm().MdiChildActivate += delegate { updatePalettes(); };
+		}
+
+		/// <summary>Every palette shows the current design window's settings (or the palettes' own while none is open).</summary>
+		public void updatePalettes()
+		{
+			updateScalePalette();
+			updateViewsPalette();
+			updateGridPalette();
+			updateUnitsPalette();
 		}
 
 		static int state(bool on) { return on ? 1 : 0; }
@@ -89,11 +92,11 @@ namespace TelnoNo.DataModel
 		static string unitNamed(string title) { return DesignerUnits.names[Math.Max(0, Array.IndexOf(DesignerUnits.names, (title ?? "").ToLowerInvariant()))]; }
 
 		#region palettes
-		/// <summary>Shows the view toggles, orientation, transparency, fisheye, performance and snaps.</summary>
+		/// <summary>Shows the view toggles, orientation (whose buttons give way to the kerf slider in cutting diagram mode), transparency, fisheye, performance and snaps.</summary>
 		public void updateViewsPalette()
 		{
 			DesignSettings s = settings();
-			orientationsView.setIsVisible(currentController() != null);
+			orientationsView.setIsVisible(currentController() != null && !s.showsCuttingDiagram);
 			showsCoarseGridCheckbox.setState(state(s.showsCoarseGrid));
 			showsFineGridCheckbox.setState(state(s.showsFineGrid));
 			showsOriginCheckbox.setState(state(s.showsOrigin));
@@ -288,12 +291,15 @@ namespace TelnoNo.DataModel
 
 		/// <summary>
 		/// The units slider (miles at its left end, microns at its right) picks the ruler units
-		/// from DesignerUnits.names; the popups offer that unit's group.
+		/// from DesignerUnits.names, the nearest mark; a step half-way between two marks (a click on
+		/// the track, PageUp, PageDown) goes on to the next unit. The popups offer that unit's group.
 		/// </summary>
 		public void unitsSliderChanged()
 		{
 			int last = DesignerUnits.names.Length - 1;
-			string unit = DesignerUnits.names[(int)Math.Round((1 - superZoomSlider.doubleValue()) * last)];
+			double at = (1 - superZoomSlider.doubleValue()) * last;
+			// 0.001, a tenth of a slider position, settles only a tie: away from the current unit.
+			string unit = DesignerUnits.names[(int)Math.Round(at + 0.001 * Math.Sign(at - Array.IndexOf(DesignerUnits.names, settings().rulerUnits)))];
 			changeSettings(s => setRulerUnits(s, unit));
 			updateUnitsPalette();
 			updateGridPalette();
