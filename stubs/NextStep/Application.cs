@@ -30,12 +30,31 @@ namespace NextStep
             _mainForm = mainForm;
             if (_mainForm != null)
                 _mainForm.MdiChildActivate += currentWindowChanged;
+            if (_mainForm != null)
+                _mainForm.EnabledChanged += modalSessionChanged;
         }
 
         void currentWindowChanged(object sender, EventArgs e)
         {
             if (_menu != null)
                 _menu.validate();
+        }
+
+        /// <summary>A modal dialog or message box has closed (Mono disables the main form while one is up): the current window takes the keyboard back.</summary>
+        void modalSessionChanged(object sender, EventArgs e)
+        {
+            if (_mainForm.Enabled)
+                activateCurrentWindowLater();
+        }
+
+        /// <summary>
+        /// Once the event being handled is done, gives the keyboard to the current window, else to
+        /// the main form: Mono leaves it on a closed dialog or design window, where no shortcut acts.
+        /// </summary>
+        internal void activateCurrentWindowLater()
+        {
+            if (_mainForm != null && _mainForm.IsHandleCreated)
+                _mainForm.BeginInvoke((MethodInvoker)delegate { (_mainForm.ActiveMdiChild ?? _mainForm).Activate(); });
         }
 
         /// <summary>The factory that makes the forms of window controllers.</summary>
@@ -192,6 +211,7 @@ namespace NextStep
                 form.FormClosing += formClosing;
                 form.FormClosed += formClosed;
                 form.Disposed += formDisposed;
+                form.KeyDown += keyDown;
             }
         }
 
@@ -262,6 +282,18 @@ namespace NextStep
             winForm.WindowState = winForm.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
+        /// <summary>
+        /// A key seen by a form with KeyPreview (the main form, the settings palette): a menu
+        /// shortcut acts from any window when its item validates now, though Windows Forms fires
+        /// it only from the main form and only while the item was left enabled.
+        /// </summary>
+        void keyDown(object sender, KeyEventArgs e)
+        {
+            NSMenu menu = NSApplication.NSApp.mainMenu();
+            if (menu != null && menu.performKeyEquivalent(e.KeyData))
+                e.Handled = true;
+        }
+
         #region closing
 
         void closeForm(bool ask)
@@ -297,6 +329,8 @@ namespace NextStep
         void formClosed(object sender, FormClosedEventArgs e)
         {
             windowClosed();
+            if (winForm.IsMdiChild)
+                NSApplication.NSApp.activateCurrentWindowLater();
         }
 
         /// <summary>The controller leaves its document; a document without windows closes.</summary>

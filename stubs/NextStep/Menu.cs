@@ -81,6 +81,18 @@ namespace NextStep
                     item.validate();
         }
 
+        /// <summary>Clicks the item whose shortcut is <paramref name="keys"/> if it validates now; false when none does.</summary>
+        public bool performKeyEquivalent(Keys keys)
+        {
+            foreach (NSMenuItem item in new ArrayList(_items))
+                if (item.selector != null && (Keys)item.winMenuItem.Shortcut == keys && item.validate())
+                {
+                    item.TriggerClickEvent(EventArgs.Empty);
+                    return true;
+                }
+            return false;
+        }
+
         void menuPopup(object sender, EventArgs e)
         {
             MenuItem top = (MenuItem)sender;

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NextStep;
@@ -80,6 +82,22 @@ namespace TelnoNo.Tests
 				if (b.Style == ToolBarButtonStyle.ToggleButton)
 					b.Pushed = !b.Pushed;
 				typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(b.Parent, new object[] { new ToolBarButtonClickEventArgs(b) });
+			});
+		}
+
+		/// <summary>
+		/// Presses a shortcut as Mono delivers it: to the control holding the keyboard focus, whose
+		/// ProcessCmdKey hands it up to the main form's menu; false when no control of the main form
+		/// holds the focus or nothing took the key.
+		/// </summary>
+		public bool shortcut(Keys keys)
+		{
+			Func<Control, Control> focused = null;
+			focused = c => c.Focused ? c : c.Controls.Cast<Control>().Select(focused).FirstOrDefault(k => k != null);
+			return ui(() =>
+			{
+				Control c = focused(mainForm);
+				return c != null && (bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new Message(), keys });
 			});
 		}
 

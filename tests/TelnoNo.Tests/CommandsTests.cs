@@ -139,6 +139,8 @@ namespace TelnoNo.Tests
 			string about = null;
 			Assert.True(whileShown("About TelnoNo", () => app.ui(() => f.menuItemAboutTelnoNo.PerformClick()), w => { about = textOf(w); press(w, "OK"); }));
 			Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, about);
+			Assert.True(app.shortcut(Keys.Control | Keys.N), "the keyboard stayed with the closed dialog");
+			Assert.Single(app.ui(() => f.MdiChildren));
 		}
 
 		[Fact]

@@ -166,6 +166,7 @@ namespace TelnoNo.Tests
 			NSPanelAnswers.alert = (m, b) => DialogResult.No;
 			app.click(f.menuItemCloseWindow);
 			Assert.Empty(app.ui(() => f.MdiChildren));
+			Assert.True(app.shortcut(Keys.Control | Keys.N), "the keyboard stayed with the closed window");
 		}
 
 		[Fact]

@@ -74,7 +74,10 @@ namespace TelnoNo.Tests
 			app.ui(() => raise(settingsForm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.T)));
 			Form monitor = app.ui(() => Application.OpenForms.OfType<test>().FirstOrDefault());
 			Assert.NotNull(monitor);
-			app.ui(() => { monitor.Close(); settingsForm.Hide(); });
+			app.ui(() => raise(settingsForm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.N)));
+			Form[] windows = app.ui(() => f.MdiChildren);
+			Assert.Single(windows);
+			app.ui(() => { monitor.Close(); settingsForm.Hide(); windows[0].Close(); });
 		}
 
 		[Fact]
