@@ -122,7 +122,10 @@ namespace NextStep
                 _grid.DataSource = view;
                 if (keep >= 0 && keep < rows && _grid.IsHandleCreated)
                     _grid.CurrentRowIndex = keep;
-                _lastRow = selectedRow();
+                // The rows are new: none is selected until selectRow says so.
+                for (int r = 0; r < rows; r++)
+                    _grid.UnSelect(r);
+                _lastRow = -1;
             }
             finally
             {
@@ -145,6 +148,8 @@ namespace NextStep
                 cs.Alignment = column._alignment;
                 cs.ReadOnly = !column.Editable;
                 cs.NullText = "";
+                // A click on the current cell goes to its edit box, and the grid raises nothing.
+                cs.TextBox.MouseDown += (s, e) => selectionMayHaveChanged();
                 cs.WidthChanged += (s, e) =>
                 {
                     if (!column.UserResizable && cs.Width != column._width)
@@ -222,7 +227,8 @@ namespace NextStep
             if (row == _lastRow)
                 return;
             _lastRow = row;
-            selectionDidChange();
+            // Told once the grid has done with the click: a reload within it leaves the grid's current row behind.
+            _grid.BeginInvoke(new MethodInvoker(selectionDidChange));
         }
 
         /// <summary>Performs a delegate method with a notification from this view, if the delegate has it.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NextStep;
@@ -72,6 +73,13 @@ namespace TelnoNo.Tests
 
 		static string cell(DataGrid grid, int row, int column) { return Convert.ToString(grid[row, column]); }
 
+		/// <summary>Presses and releases the left mouse button on a control, as a user's click does.</summary>
+		static void click(Control c, int x, int y)
+		{
+			foreach (string method in new[] { "OnMouseDown", "OnMouseUp" })
+				c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+		}
+
 		#region jobs
 		[Fact]
 		public void TwoDViewDrawsObjectsAndOriginOnlyWhenShown()
@@ -139,8 +147,14 @@ namespace TelnoNo.Tests
 				DataGrid grid = (DataGrid)h.objectHierarchyView_.winControl;
 				Assert.Equal(new[] { "5", "7" }, app.ui(() => new[] { h.countOfObjectsTextField.stringValue(), h.countOfAllObjectsTextField.stringValue() }));
 				Assert.Equal("Front", app.ui(() => cell(grid, 5, 0)).Trim());
-				app.ui(() => grid.CurrentRowIndex = 5);
-				Assert.Equal("Front", app.ui(() => c.selection.Count == 1 ? c.selection[0].name : null));
+				Func<string> selected = () => app.ui(() => c.selection.Count == 1 ? c.selection[0].name : null);
+				Func<string> highlighted = () => app.ui(() => string.Join(",", Enumerable.Range(0, 7).Where(grid.IsSelected)));
+				app.ui(() => click(((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[0]).TextBox, 2, 2));
+				Assert.Equal(new[] { "Top", "0" }, new[] { selected(), highlighted() });
+				app.ui(() => { Rectangle r = grid.GetCellBounds(5, 1); click(grid, r.X + 2, r.Y + 2); });
+				Assert.Equal(new[] { "Front", "5", "5" }, new[] { selected(), highlighted(), app.ui(() => grid.CurrentRowIndex.ToString()) });
+				app.click(app.mainForm.menuItemSelectAll);
+				Assert.Equal("", highlighted());
 			});
 		}
 
