@@ -20,6 +20,12 @@ namespace TelnoNo.DataModel
 			public string name, kind;
 			public double width, height, depth;
 			public int count;
+
+			/// <summary>True when the part is one of this row's kind: a block or cylinder of its name, kind and size.</summary>
+			public bool holds(DesignObject o, bool qualified)
+			{
+				return o.children().Count == 0 && name == (qualified ? o.qualifiedName() : o.name) && kind == o.kind && width == o.width && height == o.height && depth == o.depth;
+			}
 		}
 
 		/// <summary>
@@ -33,10 +39,9 @@ namespace TelnoNo.DataModel
 			{
 				if (o.children().Count > 0)
 					continue;
-				string name = qualified ? o.qualifiedName() : o.name;
-				Row row = list.Find(r => r.name == name && r.kind == o.kind && r.width == o.width && r.height == o.height && r.depth == o.depth);
+				Row row = list.Find(r => r.holds(o, qualified));
 				if (row == null)
-					list.Add(row = new Row { name = name, kind = o.kind, width = o.width, height = o.height, depth = o.depth });
+					list.Add(row = new Row { name = qualified ? o.qualifiedName() : o.name, kind = o.kind, width = o.width, height = o.height, depth = o.depth });
 				row.count++;
 			}
 			return list;
@@ -76,6 +81,16 @@ namespace TelnoNo.DataModel
 					DesignSettings s = controller().settings();
 					return DesignerUnits.format(r.width, s) + " x " + DesignerUnits.format(r.height, s) + " x " + DesignerUnits.format(r.depth, s);
 			}
+		}
+
+		/// <summary>A name typed in the Item column names every part of that row (one undoable change).</summary>
+		public void tableView_setObjectValue_forTableColumn_row(NSTableView table, object value, NSTableColumn column, int row)
+		{
+			DesignerDocument doc = controller().designerDocument();
+			Row r = rows_[row];
+			List<DesignObject> parts = doc.documentData().allObjects().FindAll(o => r.holds(o, fullyQualifyNamesCheckbox.state() == 1));
+			string name = (string)value;
+			doc.change(() => parts.ForEach(o => o.name = name));
 		}
 		#endregion
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -132,6 +133,11 @@ namespace TelnoNo.Tests
 				app.click(app.mainForm.menuItemMaterials);
 				DataGrid grid = (DataGrid)c.materialsView.winControl;
 				Assert.Equal(new[] { "Leg", "2", "B", "2\" x 2\" x 30\"" }, app.ui(() => new[] { cell(grid, 1, 0), cell(grid, 1, 1), cell(grid, 1, 2), cell(grid, 1, 3) }));
+				app.ui(() => ((DataView)grid.DataSource).Table.Rows[1][0] = "Post");
+				Assert.Equal("Top,Post,Post,Lamp,Drawer", app.ui(() => string.Join(",", c.designerDocument().documentData().objects.Select(o => o.name))));
+				Assert.Equal("Post", app.ui(() => cell((DataGrid)c.objectHierarchyController_.objectHierarchyView_.winControl, 1, 0)));
+				app.click(app.mainForm.menuItemUndo);
+				Assert.Equal("Leg", app.ui(() => cell(grid, 1, 0)));
 				app.ui(() => { c.materialsController_.fullyQualifyNamesCheckbox.setState(1); c.materialsController_.fullyQualifyNamesCheckbox.sendAction(); });
 				Assert.Equal("Drawer.Front", app.ui(() => cell(grid, 3, 0)));
 			});
