@@ -120,7 +120,7 @@ namespace TelnoNo.DataModel
 		}
 		#endregion
 
-		/// <summary>The editing commands are enabled only when they can act: objects to select, a selection, objects on the clipboard.</summary>
+		/// <summary>The editing commands are enabled only when they can act: objects to select, a selection, objects on the clipboard as Paste reads them.</summary>
 		public bool validateMenuItem(NSMenuItem item)
 		{
 			switch (item.action().name)
@@ -128,7 +128,7 @@ namespace TelnoNo.DataModel
 				case "selectAll:":
 					return data().objects.Count > 0;
 				case "paste:":
-					return Clipboard.ContainsData(ObjectsClipboardFormat);
+					return Clipboard.GetData(ObjectsClipboardFormat) is string;
 				case "deselectAll:":
 				case "cut:":
 				case "copy:":

@@ -108,6 +108,8 @@ namespace TelnoNo.Tests
 			app.click(f.menuItemClear);
 			Assert.Equal("A,C,A", names());
 			Assert.False(enabled(f.menuItemClear));
+			app.ui(() => Clipboard.SetData(DesignerDocumentWindowController.ObjectsClipboardFormat, new byte[] { 1 }));
+			Assert.False(enabled(f.menuItemPaste), "Paste enabled for objects it cannot read");
 		}
 
 		[Fact]
