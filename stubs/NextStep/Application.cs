@@ -295,13 +295,19 @@ namespace NextStep
             winForm.WindowState = winForm.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
+        static readonly Keys[] textEditingKeys = { Keys.Control | Keys.A, Keys.Control | Keys.C, Keys.Control | Keys.X, Keys.Control | Keys.V, Keys.Control | Keys.Z };
+
         /// <summary>
         /// A key seen by a form with KeyPreview (the main form, the settings palette): a menu
         /// shortcut acts from any window when its item validates now, though Windows Forms fires
-        /// it only from the main form and only while the item was left enabled.
+        /// it only from the main form and only while the item was left enabled. A palette's text
+        /// field keeps its own editing keys unless the main window is active (Mono leaves the
+        /// keyboard with the field after a click into the main window).
         /// </summary>
         void keyDown(object sender, KeyEventArgs e)
         {
+            if (!winForm.IsMdiContainer && Form.ActiveForm != NSApplication.NSApp.mainForm() && winForm.ActiveControl is TextBoxBase && Array.IndexOf(textEditingKeys, e.KeyData) >= 0)
+                return;
             NSMenu menu = NSApplication.NSApp.mainMenu();
             if (menu != null && menu.performKeyEquivalent(e.KeyData))
                 e.Handled = true;

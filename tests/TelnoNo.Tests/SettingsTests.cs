@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using NextStep;
 using TelnoNo.DataModel;
+using TelnoNo.DesIntObjModel.ObjectModel;
 using TelnoNo.UI;
 using Xunit;
 
@@ -78,6 +79,20 @@ namespace TelnoNo.Tests
 			Form[] windows = app.ui(() => f.MdiChildren);
 			Assert.Single(windows);
 			app.ui(() => { monitor.Close(); settingsForm.Hide(); windows[0].Close(); });
+		}
+
+		[Fact]
+		public void SettingsTextFieldsKeepTheirEditingKeys()
+		{
+			withDesign(c =>
+			{
+				c.designerDocument().documentData().objects.Add(new Block { name = "Top" });
+				settingsForm.ActiveControl = settingsForm.calculatorMeasurementUnitsTextField;
+				KeyEventArgs e = new KeyEventArgs(Keys.Control | Keys.A);
+				raise(settingsForm, "OnKeyDown", e);
+				Assert.False(e.Handled);
+				Assert.Empty(c.selection);
+			});
 		}
 
 		[Fact]
