@@ -88,9 +88,11 @@ namespace TelnoNo.DataModel
 		{
 			DesignerDocument doc = controller().designerDocument();
 			Row r = rows_[row];
-			List<DesignObject> parts = doc.documentData().allObjects().FindAll(o => r.holds(o, fullyQualifyNamesCheckbox.state() == 1));
+			bool qualified = fullyQualifyNamesCheckbox.state() == 1;
+			List<DesignObject> parts = doc.documentData().allObjects().FindAll(o => r.holds(o, qualified));
 			string name = (string)value;
-			doc.change(() => parts.ForEach(o => o.name = name));
+			// A qualified name keeps its groups' path: the part's own name follows it.
+			doc.change(() => parts.ForEach(o => o.name = qualified && o.parent != null && name.StartsWith(o.parent.qualifiedName() + ".") ? name.Substring(o.parent.qualifiedName().Length + 1) : name));
 		}
 		#endregion
 	}

@@ -28,19 +28,6 @@ namespace TelnoNo.DataModel
 			return Math.Pow(2, -(a + (b - a) * (at - i)));
 		}
 
-		public static double superZoomValue(double scale)
-		{
-			double l = -Math.Log(scale, 2);
-			int n = DesignerUnits.names.Length;
-			for (int i = 0; i < n - 1; i++)
-			{
-				double a = Math.Log(DesignerUnits.inchesPerUnit(DesignerUnits.names[i]), 2), b = Math.Log(DesignerUnits.inchesPerUnit(DesignerUnits.names[i + 1]), 2);
-				if (l <= b || i == n - 2)
-					return 1 - Math.Max(0, Math.Min(n - 1, i + (l - a) / (b - a))) / (n - 1);
-			}
-			return 0.5;
-		}
-
 		/// <summary>The saw kerf in the ruler units, to a 16th of an inch (4 decimals) at least.</summary>
 		public static string kerfText(DesignSettings s)
 		{
@@ -69,12 +56,12 @@ namespace TelnoNo.DataModel
 			{
 				zoomFormattedTextfield.setStringValue("");
 				showsCuttingDiagramCheckbox.setState(0);
+				scaleExactnessButton.setState(0);
 				kerfSliderView.setIsVisible(false);
 				return;
 			}
 			DesignSettings s = c.settings();
 			zoomSlider.setDoubleValue(zoomSliderValue(s.scale));
-			superZoomSlider.setDoubleValue(superZoomValue(s.scale));
 			scaleExactnessButton.setState(s.scaleExact ? 1 : 0);
 			zoomFormattedTextfield.setStringValue(zoomText(s.scale));
 			showsCuttingDiagramCheckbox.setState(s.showsCuttingDiagram ? 1 : 0);

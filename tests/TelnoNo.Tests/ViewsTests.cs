@@ -143,6 +143,8 @@ namespace TelnoNo.Tests
 				Assert.Equal("Leg", app.ui(() => cell(grid, 1, 0)));
 				app.ui(() => { c.materialsController_.fullyQualifyNamesCheckbox.setState(1); c.materialsController_.fullyQualifyNamesCheckbox.sendAction(); });
 				Assert.Equal("Drawer.Front", app.ui(() => cell(grid, 3, 0)));
+				app.ui(() => ((DataView)grid.DataSource).Table.Rows[3][0] = "Drawer.Face");
+				Assert.Equal("Drawer.Face", app.ui(() => cell(grid, 3, 0)));
 			});
 		}
 
@@ -200,6 +202,12 @@ namespace TelnoNo.Tests
 				app.ui(() => { c.settings().availableUnits = 1; b.superZoomSlider.setDoubleValue(1); b.superZoomSlider.sendAction(); });
 				Assert.Equal("microns", app.ui(() => c.settings().rulerUnits));
 				Assert.Equal(32768, app.ui(() => c.settings().scale));
+				// A step (track click, PageUp, PageDown) goes one unit each way, though Exact keeps the scale off the unit's mark.
+				Action<double> step = d => app.ui(() => { b.superZoomSlider.setDoubleValue(b.superZoomSlider.doubleValue() + d); b.superZoomSlider.sendAction(); });
+				step(-0.05);
+				Assert.Equal("points", app.ui(() => c.settings().rulerUnits));
+				step(0.05);
+				Assert.Equal("microns", app.ui(() => c.settings().rulerUnits));
 			});
 		}
 
@@ -277,7 +285,6 @@ namespace TelnoNo.Tests
 			Assert.Equal(1 / 63360.0, DesignerBannersController.scaleForSuperZoom(0), 12);
 			Assert.Equal(1, DesignerBannersController.scaleForSuperZoom(0.5), 9);
 			Assert.Equal(25400, DesignerBannersController.scaleForSuperZoom(1), 6);
-			Assert.Equal(0.63, DesignerBannersController.superZoomValue(DesignerBannersController.scaleForSuperZoom(0.63)), 9);
 			DesignSettings s = new DesignSettings { scale = 1, originX = 100, originY = 50 };
 			WC.setScale(s, new Size(400, 300), 2);
 			Assert.Equal(new[] { 2, 0, -50.0 }, new[] { s.scale, s.originX, s.originY });
