@@ -92,7 +92,11 @@ namespace TelnoNo.DataModel
 			List<DesignObject> parts = doc.documentData().allObjects().FindAll(o => r.holds(o, qualified));
 			string name = (string)value;
 			// A qualified name keeps its groups' path: the part's own name follows it.
-			doc.change(() => parts.ForEach(o => o.name = qualified && o.parent != null && name.StartsWith(o.parent.qualifiedName() + ".") ? name.Substring(o.parent.qualifiedName().Length + 1) : name));
+			doc.change(() => parts.ForEach(o =>
+			{
+				string path = qualified && o.parent != null ? o.parent.qualifiedName() + "." : "";
+				o.name = name.StartsWith(path) ? name.Substring(path.Length) : name;
+			}));
 		}
 		#endregion
 	}
