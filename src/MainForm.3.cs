@@ -127,13 +127,13 @@ namespace TelnoNo.UI
             // angleSliderX
             // 
             this.angleSliderX.AutoSize = false;
-            this.angleSliderX.LargeChange = 150;
+            this.angleSliderX.LargeChange = 15000;
             this.angleSliderX.Location = new System.Drawing.Point(8, 96);
             this.angleSliderX.Maximum = 45000;
             this.angleSliderX.Minimum = -45000;
             this.angleSliderX.Name = "angleSliderX";
             this.angleSliderX.Size = new System.Drawing.Size(216, 32);
-            this.angleSliderX.SmallChange = 15000;
+            this.angleSliderX.SmallChange = 150;
             this.angleSliderX.TabIndex = ImageIndexCenterDocumentObject;
             this.angleSliderX.Tag = "0";
             this.angleSliderX.TickFrequency = 15000;

@@ -92,7 +92,7 @@ namespace TelnoNo.UI
                             // Message 99999 with both parameters 123 is a private signal; the
                             // receiving window has to recognise this exact number and pair and
                             // then read the path from the clipboard.
-                            PostMessage( (int)hWnd, (uint)99999, 123, 123);
+                            PostMessage( hWnd, (uint)99999, (IntPtr)123, (IntPtr)123);
 
                             // Only the first matching top-level window gets the message; this
                             // process then ends without creating a form of its own.
@@ -125,7 +125,7 @@ namespace TelnoNo.UI
                 {
                     //Make sure that the process is running from the exe file.
                     if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
-                                                                 current.MainModule.FileName) 
+                                                                 process.MainModule.FileName) 
                     {
                             //Return the other process instance.
                         return process;
@@ -315,12 +315,11 @@ namespace TelnoNo.UI
             // always left for TransformFinalBlock, which deals with the '=' padding.
             while(dt.Length - i > 4) 
             {
-                myFromBase64Transform.TransformBlock(dt, i, 4, outputBytes, 0);
+                int count = myFromBase64Transform.TransformBlock(dt, i, 4, outputBytes, 0);
                 i += 4;
-                // Exactly OutputBlockSize bytes are written for every group, whatever count
-                // TransformBlock returns, so the output assumes full groups of 4 characters with
-                // no whitespace within them.
-                aws.Write(outputBytes, 0, myFromBase64Transform.OutputBlockSize);
+                // A group holding whitespace gives fewer bytes (or none, until the transform has
+                // 4 characters), so only the count TransformBlock returns is written.
+                aws.Write(outputBytes, 0, count);
             }	        
             outputBytes = myFromBase64Transform.TransformFinalBlock(dt, i, dt.Length - i);
             aws.Write(outputBytes, 0, outputBytes.Length);

@@ -635,7 +635,7 @@ namespace TelnoNo.UI
         /// for it to be handled. A zero return value means the message could not be posted.
         /// </summary>
         [DllImport("user32.dll")]
-        public static extern int PostMessage(int hWnd, uint Msg, long wParam, long lParam);
+        public static extern int PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
         /// ShowWindowAsync posts the show request to the thread that owns the window instead of

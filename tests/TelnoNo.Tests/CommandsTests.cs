@@ -295,6 +295,7 @@ namespace TelnoNo.Tests
 			string text = MainForm.EncodeToString(data);
 			Assert.Equal(Convert.ToBase64String(data), text);
 			Assert.Equal(data, MainForm.DecodeFromString(text));
+			Assert.Equal(data, MainForm.DecodeFromString(text.Insert(text.Length / 2, "\r\n")));
 		}
 		#endregion
 	}
