@@ -109,7 +109,8 @@ namespace TelnoNo.UI
         }
 
         /// <summary>
-        /// Returns the first other process whose name matches this one, or null when none exists.
+        /// Returns the first other process whose name matches this one and that runs from this
+        /// executable, or null when none exists.
         /// </summary>
         public static Process RunningInstance() 
         {
