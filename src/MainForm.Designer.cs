@@ -6,13 +6,13 @@ namespace TelnoNo.UI
 	using NextStep.Definitions;
 
 	/// <summary>
-	/// Part 1 of MainForm: the constructor, Dispose, and the first part of the designer code, which
-	/// creates every control of the form and the main menu; InitializeComponentPart2 to Part5
-	/// configure them further.
+	/// MainForm's constructor, Dispose, and the first part of the designer code, which creates
+	/// every control of the form and the main menu; the four Initialize...() methods that the
+	/// constructor calls next configure them further.
 	/// </summary>
 	public partial class MainForm : System.Windows.Forms.Form, INibCode, INibCodeSheet
 	{
-		#region ivars (part 1)
+		#region ivars
 
 		/// <summary>
 		/// The character map started by Edit > Special Characters...; a second click brings it to
@@ -24,13 +24,14 @@ namespace TelnoNo.UI
 		/// </summary>
 		private System.Collections.ArrayList _documentControllers = new System.Collections.ArrayList();
 
-		#endregion ivars (part 1)
+		#endregion ivars
 
 		#region Constructor and Dispose
 
 		/// <summary>
-		/// Runs the five parts of the designer code in order; Part5 must come last, since it ends the
-		/// suspended layouts and ISupportInitialize blocks that part 1 opens.
+		/// Runs the five parts of the designer code in order; InitializeViewOptionsAndForm must come
+		/// last, since it ends the suspended layouts and ISupportInitialize blocks that
+		/// InitializeComponent opens.
 		/// </summary>
 		public MainForm()
 		{
@@ -38,10 +39,10 @@ namespace TelnoNo.UI
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
-			InitializeComponentPart5();
+			InitializeObjectAndRepeatTabs();
+			InitializeRotateColorsAndAttributeTabs();
+			InitializeLayoutTabToolbarAndPalettes();
+			InitializeViewOptionsAndForm();
 		}
 
 		/// <summary>
@@ -83,15 +84,16 @@ namespace TelnoNo.UI
 
 		#endregion second launch
 
-		#region Windows Form Designer generated code (part 1)
+		#region Windows Form Designer generated code
 
 		/// <summary>
-		/// Creates all the components, opens the SuspendLayout/BeginInit blocks that Part5 closes,
-		/// builds the main menu (File, Edit, View, Object, Settings, Window, Help; each item is
-		/// registered with the NextStep menu in initializeMenuItems, and the titles of the Library,
-		/// Layout, Repeat and Colors items equal the Tags of the inspector tabs), lays out panel1
-		/// (the inspector column left of the palette, below the toolbar) with the inspector header and
-		/// inspectorTabView, fills the Library tab, and begins the Object tab, which Part2 goes on with.
+		/// Creates all the components, opens the SuspendLayout/BeginInit blocks that
+		/// InitializeViewOptionsAndForm closes, builds the main menu (File, Edit, View, Object,
+		/// Settings, Window, Help; each item is registered with the NextStep menu in
+		/// initializeMenuItems, and the titles of the Library, Layout, Repeat and Colors items equal
+		/// the Tags of the inspector tabs), lays out panel1 (the inspector column left of the
+		/// palette, below the toolbar) with the inspector header and inspectorTabView, fills the
+		/// Library tab, and begins the Object tab, which InitializeObjectAndRepeatTabs goes on with.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -1046,7 +1048,7 @@ namespace TelnoNo.UI
 			this.upDown2.Name = "upDown2";
 			this.upDown3.Name = "upDown3";
 			// 
-			// tabForObjects (continued in InitializeComponentPart2)
+			// tabForObjects (continued in InitializeObjectAndRepeatTabs)
 			// 
 			this.tabForObjects.Controls.Add(this.label46);
 			this.tabForObjects.Controls.Add(this.groupBox5);
@@ -1061,6 +1063,6 @@ namespace TelnoNo.UI
 			this.tabForObjects.Controls.Add(this.addAuthoredAttributeButtonInObjectTab);
 		}
 
-		#endregion Windows Form Designer generated code (part 1)
+		#endregion Windows Form Designer generated code
 	}
 }

@@ -22,7 +22,7 @@ namespace TelnoNo.UI
         /// Kerf slider labels 1/16" to 3/8" span 4500 to 27000, so 72000 units per inch; 18000 is
         /// 1/4".
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeLayoutTabToolbarAndPalettes()
         {
             ResourceManager resources = new ResourceManager(typeof(MainForm));
             button8.Image = ((Image)(resources.GetObject("button8.Image")));

@@ -12,7 +12,7 @@ namespace TelnoNo.UI
 		/// <summary>
 		/// Sliders use scaled integers: line width 5–100 shows 0.5–10, angle ±45000 shows ±45°.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeObjectAndRepeatTabs()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
 			this.tabForObjects.Controls.Add(this.objectDeleteabilityCheckbox);

@@ -18,7 +18,7 @@ namespace TelnoNo.UI
         /// Builds the X-axis angle box and the colour, attribute and layout tabs. The angle slider
         /// counts thousandths of a degree: 45000 is 45°, 15000 is 15°.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeRotateColorsAndAttributeTabs()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             this.angleBoxX.Controls.Add(this.runLockX);

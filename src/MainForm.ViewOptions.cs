@@ -15,7 +15,7 @@ namespace TelnoNo.UI
     /// <summary>
     /// Must run last in setup, since it ends suspended layouts and ISupportInitialize blocks.
     /// </summary>
-    private void InitializeComponentPart5() {
+    private void InitializeViewOptionsAndForm() {
       System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
       // 
       // label58
