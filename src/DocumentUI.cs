@@ -99,13 +99,13 @@ namespace TelnoNo.UI {
 		/// <summary>
 		/// Leaves _myDoc null, so GetDocument returns null for windows built this way.
 		/// </summary>
-		public DocumentUI(DesignerDocumentWindowController contoller, MainForm frm) {
+		public DocumentUI(DesignerDocumentWindowController controller, MainForm frm) {
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
 
-			_documentController = contoller;
+			_documentController = controller;
 			this.MdiParent = frm;
             _mainWin = frm;
 		}
@@ -139,8 +139,8 @@ namespace TelnoNo.UI {
 		/// of the tab view.
 		/// </summary>
 		public void initialize(object parentController) {
-            ((Control)threeDContainingView).Width = ((Control)tabView_.TabPages[0]).ClientRectangle.Width;
-            ((Control)threeDContainingView).Height = ((Control)tabView_.TabPages[0]).ClientRectangle.Height;
+            threeDContainingView.Width = tabView_.TabPages[0].ClientRectangle.Width;
+            threeDContainingView.Height = tabView_.TabPages[0].ClientRectangle.Height;
 			_documentController = (DesignerDocumentWindowController)parentController;
 			_documentController.getWindow().CanBeMainWindow = true;
 			_documentController.twoDView_ = (Designer2DView)(new Designer2DView(twoDView_,_documentController.window())).init();
@@ -193,7 +193,7 @@ namespace TelnoNo.UI {
 			_documentController.materialsView.setDataSource(_materialsController);
 			_materialsController.billOfMaterialsView_ = _documentController.materialsView;
 			_documentController.materialsView.setAutoresizingMask(18);
-			_documentController.threeDContainingView = new NSView((Control)threeDContainingView,_documentController.window());
+			_documentController.threeDContainingView = new NSView(threeDContainingView,_documentController.window());
 			_documentController.threeDPluginView = new NSView(threeDPluginView,_documentController.window());
 			_documentController.twoDContainingView     = new NSView(twoDContainingView, _documentController.window());
             _documentController.twoDPluginView         = new NSView    (twoDPluginView, _documentController.window());
@@ -247,10 +247,10 @@ namespace TelnoNo.UI {
 			this.initializeHierarchyController();
 			scrollV2D.setAutoresizingMask(18);
 			_documentController.twoDView_.setAutoresizingMask(18);
-			((Designer2DView)_documentController.twoDView_).implementsDrawRect = true;
+			_documentController.twoDView_.implementsDrawRect = true;
 			_documentController.twoDContainingView.setAutoresizingMask(18);
 			_documentController.threeDView_.setAutoresizingMask(18);
-			((Designer3DView)_documentController.threeDView_).implementsDrawRect = true;
+			_documentController.threeDView_.implementsDrawRect = true;
 			_documentController.threeDContainingView.setAutoresizingMask(18);
 			scrollV.setAutoresizingMask(18);
 			_documentController.threeDContainingView.setAutoresizingMask(18);
@@ -800,8 +800,7 @@ namespace TelnoNo.UI {
 		/// </summary>
 		private void DocumentUI_Resize(object sender, EventArgs e)
 		{
-            Rectangle rect = new Rectangle (0, 0,ClientRectangle.Width,   ClientRectangle.Height);
-			tabView_.Bounds =   rect;
+			tabView_.Bounds =   new Rectangle (0, 0,ClientRectangle.Width,   ClientRectangle.Height);
 		}
 
 		private void threeDContainingView_LocationChanged(object sender, EventArgs e)

@@ -653,9 +653,9 @@ namespace TelnoNo.UI
 					_bannerController.decimalDigitsStepper = (NSStepper) (new NSStepper(decimalDigitsStepper,_bannerController.window())).init();
 					// Stepper range 0 to 10 in steps of 1, starting at 3 to agree with the "3"
 					// that decimalDigitsTextField shows at design time.
-					_bannerController.decimalDigitsStepper.setIncrement((double) 1.0);
-					_bannerController.decimalDigitsStepper.setMaxValue((double) 10.0);
-					_bannerController.decimalDigitsStepper.setMinValue((double) 0.0);
+					_bannerController.decimalDigitsStepper.setIncrement(1.0);
+					_bannerController.decimalDigitsStepper.setMaxValue(10.0);
+					_bannerController.decimalDigitsStepper.setMinValue(0.0);
 					_bannerController.decimalDigitsStepper._currentStepperValue = 3;
 					_bannerController.decimalDigitsStepper.setTargetAndAction(_bannerController,
 						new IBActionEvent(_bannerController.decimalDigitsStepperAction));
@@ -791,9 +791,9 @@ namespace TelnoNo.UI
 					// type, and every field must be assigned before it is passed on; a field added
 					// to it needs a line here or the code won't compile.
 					ToolbarImageInfo tbinfo;
-					tbinfo.imageIndexOn = 18;
+					tbinfo.imageIndexOn = MainForm.ImageIndexCuttingDiagramOn;
 					tbinfo.toolTipImageOn = "Cutting Diagram Mode On";
-					tbinfo.imageIndexOff = 19;
+					tbinfo.imageIndexOff = MainForm.ImageIndexCuttingDiagramOff;
 					tbinfo.toolTipImageOff = "Cutting Diagram Mode Off";
 					_bannerController.showsCuttingDiagramCheckbox.SetToolbarImageInfo(tbinfo);
 					// viewsPalette and scalePalette both wrap panelViewsAndScalePallete, so
@@ -838,7 +838,7 @@ namespace TelnoNo.UI
 					// lines it up with the formatter's 0.5 to 25.0 limits and the "1/2" and "25"
 					// end labels. The default position 60 stands for 6.0, so change the track
 					// range, this multiplier and the formatter together.
-					_bannerController.unitsPerCoarseGridLineSlider.ValueMultiplier = (int)10;
+					_bannerController.unitsPerCoarseGridLineSlider.ValueMultiplier = 10;
 					_bannerController.sawKerfSlider =
 						(NSSlider) (new NSSlider(_mainForm.sawKerfSlider,
 						_bannerController.window())).init();
@@ -997,8 +997,7 @@ namespace TelnoNo.UI
 			if(e.Modifiers == Keys.Control && e.KeyCode == Keys.T)
 			{
 				// Opened modeless, and a new window appears on each press.
-				test testform = new test();
-				testform.Show();
+				new test().Show();
 
 
 			}
