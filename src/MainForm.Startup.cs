@@ -630,7 +630,7 @@ namespace TelnoNo.UI
         public void initialize (object parentController)
 		{
 
-            inspectorTabView.Padding = new Point(ImageIndexCuttingDiagramOff,inspectorTabView.Padding.Y);
+            inspectorTabView.Padding = new Point(19,inspectorTabView.Padding.Y);
 
             NSToolbarItem saveDocButton= new NSToolbarItem (btnSave).initWithItemIdentifier(DataModel.DesignerBannersController.SaveDocToolbarItemIdentifier);
             NSToolbarItem printDocButton = new NSToolbarItem(btnPrint).initWithItemIdentifier(Constants_NS.NSToolbarPrintItemIdentifier);

@@ -67,7 +67,7 @@ namespace TelnoNo.UI
       // 
       // showsAllDimensionsCheckbox
       // 
-      this.showsAllDimensionsCheckbox.Location = new System.Drawing.Point(379, ImageIndexFitDesignInWindow);
+      this.showsAllDimensionsCheckbox.Location = new System.Drawing.Point(379, 22);
       this.showsAllDimensionsCheckbox.Name = "showsAllDimensionsCheckbox";
       this.showsAllDimensionsCheckbox.Size = new System.Drawing.Size(88, 14);
       this.showsAllDimensionsCheckbox.TabIndex = 27;
@@ -76,7 +76,7 @@ namespace TelnoNo.UI
       // 
       // showsFineGridCheckbox
       // 
-      this.showsFineGridCheckbox.Location = new System.Drawing.Point(271, ImageIndexFitDesignInWindow);
+      this.showsFineGridCheckbox.Location = new System.Drawing.Point(271, 22);
       this.showsFineGridCheckbox.Name = "showsFineGridCheckbox";
       this.showsFineGridCheckbox.Size = new System.Drawing.Size(120, 14);
       this.showsFineGridCheckbox.TabIndex = 24;
@@ -121,7 +121,7 @@ namespace TelnoNo.UI
       // 
       this.InformRdBtn.Checked = true;
       this.InformRdBtn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-      this.InformRdBtn.Location = new System.Drawing.Point(15, ImageIndexMoveOriginToCenter);
+      this.InformRdBtn.Location = new System.Drawing.Point(15, 21);
       this.InformRdBtn.Name = "InformRdBtn";
       this.InformRdBtn.Size = new System.Drawing.Size(56, 14);
       this.InformRdBtn.TabIndex = 1;
@@ -297,7 +297,7 @@ namespace TelnoNo.UI
       this.lblInspectors.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
       this.lblInspectors.Location = new System.Drawing.Point(74, 11);
       this.lblInspectors.Name = "lblInspectors";
-      this.lblInspectors.Size = new System.Drawing.Size(135, ImageIndexMoveOriginToCenter);
+      this.lblInspectors.Size = new System.Drawing.Size(135, 21);
       this.lblInspectors.TabIndex = 11;
       this.lblInspectors.Text = "I n s p e c t o r s";
       this.lblInspectors.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
