@@ -89,9 +89,10 @@ namespace TelnoNo.UI
 		/// <summary>
 		/// Creates all the components, opens the SuspendLayout/BeginInit blocks that
 		/// InitializeViewOptionsAndForm closes, builds the main menu (File, Edit, View, Object,
-		/// Settings, Window, Help; each item is registered with the NextStep menu in
-		/// initializeMenuItems, and the titles of the Library, Layout, Repeat and Colors items equal
-		/// the Tags of the inspector tabs), lays out panel1 (the inspector column left of the
+		/// Settings, Window, Help; most items are registered with the NextStep menu in
+		/// initializeMenuItems, Special Characters, Settings, Cascade and About have Click handlers
+		/// here, and the titles of the Library, Layout, Repeat and Colors items equal the Tags of the
+		/// inspector tabs), lays out panel1 (the inspector column left of the
 		/// palette, below the toolbar) with the inspector header and inspectorTabView, fills the
 		/// Library tab, and begins the Object tab, which InitializeObjectAndRepeatTabs goes on with.
 		/// </summary>
@@ -1042,7 +1043,7 @@ namespace TelnoNo.UI
 			this.enableSmartObjectsFactoryResetCheckbox.Tag = "0";
 			this.enableSmartObjectsFactoryResetCheckbox.Text = "Enable Reset";
 			// 
-			// upDown1, upDown2, upDown3: created above, used by no other part; left unparented.
+			// upDown1, upDown2, upDown3: created above, used nowhere else; left unparented.
 			// 
 			this.upDown1.Name = "upDown1";
 			this.upDown2.Name = "upDown2";

@@ -17,7 +17,7 @@ namespace TelnoNo.UI
 	/// </summary>
 	public partial class MainForm : Form, INibCode,INibCodeSheet
 	{
-	#region NitCodeSheet
+	#region Windows Form Designer generated code
         /// <summary>
         /// Kerf slider labels 1/16" to 3/8" span 4500 to 27000, so 72000 units per inch; 18000 is
         /// 1/4".
@@ -459,35 +459,35 @@ this.showsCuttingDiagramCheckbox});
             Separator34.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator35.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator56.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnPointer.ImageIndex = 8;
+            this.btnPointer.ImageIndex = ImageIndexPointer;
             this.btnPointer.Tag = "0";
             this.btnPointer.ToolTipText = "Pointer";
             Separator37.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnMagnifier.ImageIndex = 7;
+            this.btnMagnifier.ImageIndex = ImageIndexMagnifier;
             this.btnMagnifier.Tag = "0";
             this.btnMagnifier.ToolTipText = "Magnifier";
             Separator38.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnBlock.ImageIndex = 5;
+            this.btnBlock.ImageIndex = ImageIndexBlock;
             this.btnBlock.Tag = "0";
             this.btnBlock.ToolTipText = "Block";
             Separator39.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnCylinder.ImageIndex = 6;
+            this.btnCylinder.ImageIndex = ImageIndexCylinder;
             this.btnCylinder.Tag = "0";
             this.btnCylinder.ToolTipText = "Cylinder";
             Separator55.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator40.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator41.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator53.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnNew.ImageIndex = 0;
+            this.btnNew.ImageIndex = ImageIndexNewDocument;
             this.btnNew.ToolTipText = "New";
             Separartor42.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnOpen.ImageIndex = 1;
+            this.btnOpen.ImageIndex = ImageIndexOpenDocument;
             this.btnOpen.ToolTipText = "Open";
             Separator43.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnSave.ImageIndex = 3;
+            this.btnSave.ImageIndex = ImageIndexSaveDocument;
             this.btnSave.ToolTipText = "Save";
             Separator44.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
-            this.btnPrint.ImageIndex = 2;
+            this.btnPrint.ImageIndex = ImageIndexPrintDocument;
             this.btnPrint.ToolTipText = "Print";
             Separator45.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
             Separator51.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;

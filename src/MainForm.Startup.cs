@@ -70,8 +70,7 @@ namespace TelnoNo.UI
                 {
                     string body=strs[1];
 
-                    // 5 = enumchild
-                    IntPtr hWnd = GetWindow( (IntPtr)GetDesktopWindow(), 5);  
+                    IntPtr hWnd = GetWindow( (IntPtr)GetDesktopWindow(), GW_CHILD);  
 
                     // Top-level windows are walked one at a time until GetWindow returns zero; if
                     // no window of the instance matches, the argument is dropped without notice.
@@ -92,15 +91,14 @@ namespace TelnoNo.UI
                             // Message 99999 with both parameters 123 is a private signal; the
                             // receiving window has to recognise this exact number and pair and
                             // then read the path from the clipboard.
-                            PostMessage( hWnd, (uint)99999, (IntPtr)123, (IntPtr)123);
+                            PostMessage( hWnd, 99999, (IntPtr)123, (IntPtr)123);
 
                             // Only the first matching top-level window gets the message; this
                             // process then ends without creating a form of its own.
                             return;
                         }
 
-                        // 2 = nextwindow
-                        hWnd = GetWindow( hWnd, 2);
+                        hWnd = GetWindow( hWnd, GW_HWNDNEXT);
                     }   
                     
                 }
@@ -146,8 +144,8 @@ namespace TelnoNo.UI
         public static void HandleRunningInstance(Process instance) 
         {
 
-            //Make sure the window is not minimized or maximized (1 = SW_SHOWNORMAL)
-            ShowWindowAsync(instance.MainWindowHandle, 1);
+            //Make sure the window is not minimized or maximized
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
 
             //Set the real intance to foreground window
            SetForegroundWindow(instance.MainWindowHandle);
@@ -214,8 +212,7 @@ namespace TelnoNo.UI
             ClassFactory.setSharedMainForm(this);
             _settingsForm = new SettingsForm();
             ClassFactory.setSharedSettingsForm(_settingsForm);
-            ClassFactory cf = new ClassFactory();
-            NSApplication.NSApp.initialize(cf,this);
+            NSApplication.NSApp.initialize(new ClassFactory(),this);
             #region arbitrary declarations
             _applicationController=new DataModel.DesignerApplicationController(this);
             NSApplication.NSApp.setDelegate(_applicationController);
@@ -273,18 +270,17 @@ namespace TelnoNo.UI
             ToBase64Transform myToBase64Transform = new System.Security.Cryptography.ToBase64Transform();
             byte[] outputBytes = new byte[myToBase64Transform.OutputBlockSize];
             MemoryStream aws =new MemoryStream();
-            byte[] inputBytes = data;
             			
             int i=0;		        
             // The test is strictly greater than, so a final full block of 3 bytes is left for
             // TransformFinalBlock rather than processed inside the loop.
-            while(inputBytes.Length - i > myToBase64Transform.InputBlockSize) 
+            while(data.Length - i > myToBase64Transform.InputBlockSize) 
             {
-                myToBase64Transform.TransformBlock(inputBytes, i, myToBase64Transform.InputBlockSize, outputBytes, 0);
+                myToBase64Transform.TransformBlock(data, i, myToBase64Transform.InputBlockSize, outputBytes, 0);
                 i += myToBase64Transform.InputBlockSize;
                 aws.Write(outputBytes, 0, myToBase64Transform.OutputBlockSize);
             }	        
-            outputBytes = myToBase64Transform.TransformFinalBlock(inputBytes, i, inputBytes.Length - i);
+            outputBytes = myToBase64Transform.TransformFinalBlock(data, i, data.Length - i);
             aws.Write(outputBytes, 0, outputBytes.Length);
             myToBase64Transform.Clear();
 
@@ -621,7 +617,7 @@ namespace TelnoNo.UI
             }
         }
 		#endregion
-        #region initalize (see initializeMenuItems at top)
+        #region initialize (see initializeMenuItems at top)
         /// <summary>
         /// The menus and controllers must exist before initializeDimensionsController and
         /// registerEvents, which use them; parentController has to be an NSWindowController, or the
@@ -738,16 +734,16 @@ namespace TelnoNo.UI
                 int index = e.Button.ImageIndex;
                 switch (index)
                 {
-                    case 0:
+                    case ImageIndexNewDocument:
                         nsNewDocumentMenuItem.TriggerClickEvent(e);
                         break;
-                    case 1:
+                    case ImageIndexOpenDocument:
                         nsOpenDocumentMenuItem.TriggerClickEvent(e);
                         break;
-                    case 2:
+                    case ImageIndexPrintDocument:
                         nsPrintDocumentMenuItem.TriggerClickEvent(e);
                         break;
-                    case 3:
+                    case ImageIndexSaveDocument:
                         nsSaveDocumentMenuItem.TriggerClickEvent(e);
                         break;
                 }
@@ -769,7 +765,7 @@ namespace TelnoNo.UI
                 test t = new test();
                 t.ShowDialog();
             }
-		#region *** Save/Print Event handlers for keeping Toobar Buttons & MenuItems ***Save/Print Event=> exchange 'em
+		#region *** Save/Print Event handlers for keeping Toolbar Buttons & MenuItems ***Save/Print Event=> exchange 'em
 
         void nsSaveDocumentMenuItem_enableChanged(object Sender, bool newValue)
         {
@@ -830,7 +826,7 @@ namespace TelnoNo.UI
                 }
                 else
                 {
-                    SetWindowPos(_charMapProcess.MainWindowHandle,0,0,0,0,0,0x0001|0x0002|0x0040);
+                    SetWindowPos(_charMapProcess.MainWindowHandle,HWND_TOP,0,0,0,0,SWP_NOSIZE|SWP_NOMOVE|SWP_SHOWWINDOW);
                 }
                 return;
             }

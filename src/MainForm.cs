@@ -31,11 +31,10 @@ namespace TelnoNo.UI
         #region file scope definitions
 
         /// <summary>
-        /// Passed as cmdShow to ShowWindowAsync. Win32 gives this value the name SW_SHOWNORMAL,
-        /// which restores a minimized or maximized window to its normal size and position and shows
-        /// it.
+        /// Passed as cmdShow to ShowWindowAsync: restores a minimized or maximized window to its
+        /// normal size and position and shows it.
         /// </summary>
-        private const int WS_SHOWNORMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
         /// <summary>
         /// SetWindowPos flags, combined with bitwise OR. SWP_NOSIZE | SWP_NOMOVE | SWP_SHOWWINDOW =
         /// 0x1 | 0x2 | 0x40 = 0x43, which changes only the Z order and visibility. With those flags
