@@ -120,8 +120,7 @@ namespace TelnoNo.DataModel
 			recentMenuItem.MenuItems.Clear();
 			foreach (string path in recentDocuments())
 			{
-				string file = path;
-				recentMenuItem.MenuItems.Add(new MenuItem(file, delegate { openDocumentWithContentsOfFile(file, true); }));
+				recentMenuItem.MenuItems.Add(new MenuItem(path, delegate { openDocumentWithContentsOfFile(path, true); }));
 			}
 			recentMenuItem.Enabled = recentMenuItem.MenuItems.Count > 0;
 		}

@@ -22,7 +22,7 @@ namespace TelnoNo.DataModel
 		/// <summary>The list that holds the object: the design's top level or its group's contents.</summary>
 		public IList<DesignObject> containerOf(DesignObject o)
 		{
-			return o.parent == null ? (IList<DesignObject>)data().objects : ((Group)o.parent).contents;
+			return o.parent == null ? data().objects : ((Group)o.parent).contents;
 		}
 
 		/// <summary>Puts an object in the place of another and fits the groups holding it again.</summary>

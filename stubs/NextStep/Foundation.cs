@@ -37,7 +37,7 @@ namespace NextStep
         public static object performSelector(object target, string selector, params object[] args)
         {
             int count;
-            string name = methodName(selector, out count);
+            methodName(selector, out count);
             if (args == null)
                 args = new object[count];
             MethodInfo m = findMethod(target, selector, args) ?? findMethod(target, selector, null);

@@ -77,7 +77,7 @@ namespace TelnoNo.Tests
 			return doc;
 		}
 
-		#region one test a job
+		#region through the user interface
 		[Fact]
 		public void PreferencesRegistrationAndTemplatesOpenTheirTabs()
 		{

@@ -55,7 +55,6 @@ namespace TelnoNo.Tests
 			return app.ui(() => { var m = new MemoryStream(); c.designerDocument().documentData().write(m); return Convert.ToBase64String(m.ToArray()); });
 		}
 
-		/// <summary>Types into a cell of the dimensions table as a user does (row X..Depth, the Value column).</summary>
 		/// <summary>Types into a text box and presses Enter, as a user does.</summary>
 		void type(TextBox box, string text)
 		{
@@ -69,12 +68,13 @@ namespace TelnoNo.Tests
 			});
 		}
 
+		/// <summary>Types into a cell of the dimensions table as a user does (row X..Depth, the Value column).</summary>
 		void typeDimension(int row, string text)
 		{
 			app.ui(() => ((DataView)f.dimensionsViewObject.DataSource).Table.Rows[row][2] = text);
 		}
 
-		#region one test a job
+		#region through the user interface
 		[Fact]
 		public void SelectAllAndDeselectAll()
 		{
@@ -196,7 +196,7 @@ namespace TelnoNo.Tests
 			open("C");
 			app.click(f.menuItemSaveInLibriry);
 			string folder = DesignerApplicationController.supportFolder("Library");
-			Assert.Equal("C", app.ui(() => ((DesignerDocumentData)DesignerDocumentData.read(File.OpenRead(Path.Combine(folder, "C.tno")))).objects[0].name));
+			Assert.Equal("C", app.ui(() => DesignerDocumentData.read(File.OpenRead(Path.Combine(folder, "C.tno"))).objects[0].name));
 			Func<string[]> listed = () => app.ui(() => ((DataView)f.treeViewLibrary.DataSource).Table.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
 			Assert.Contains("C", listed());
 			File.Copy(Path.Combine(folder, "C.tno"), Path.Combine(folder, "Leg.tno"), true);

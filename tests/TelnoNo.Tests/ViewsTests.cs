@@ -81,7 +81,7 @@ namespace TelnoNo.Tests
 				c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 		}
 
-		#region jobs
+		#region through the user interface
 		[Fact]
 		public void TwoDViewDrawsObjectsAndOriginOnlyWhenShown()
 		{
