@@ -92,9 +92,9 @@ namespace TelnoNo.UI
 		/// Settings, Window, Help; most items are registered with the NextStep menu in
 		/// initializeMenuItems, Special Characters, Settings, Cascade and About have Click handlers
 		/// here, and the titles of the Library, Layout, Repeat and Colors items equal the Tags of the
-		/// inspector tabs), lays out panel1 (the inspector column left of the
-		/// palette, below the toolbar) with the inspector header and inspectorTabView, fills the
-		/// Library tab, and begins the Object tab, which InitializeObjectAndRepeatTabs goes on with.
+		/// inspector tabs), lays out panel1 (the inspector column left of the palette, below the
+		/// toolbar) with the inspector header and inspectorTabView, fills the Library tab, and
+		/// begins the Object tab, which InitializeObjectAndRepeatTabs goes on with.
 		/// </summary>
 		private void InitializeComponent()
 		{
